@@ -1,0 +1,7 @@
+namespace JALTANIX.EVNEVIO.Sources.Enumerations
+{
+    /// <summary>
+    /// these are the different Obstacle's state 
+    /// </summary>
+    public enum SensorState { GREEN, ORANGE, RED };
+}
