@@ -143,7 +143,7 @@ namespace EVNEVIO
         {
             // The fields below become the new reference state that Cancel restores, so they must
             // be copied from the controls before the file is written.
-            this.Hide();
+            this.Close();
             comboStopAuto = cbxStopAuto.Checked;
             comboColEllipse = cbxColEllipse.Checked;
             comboShowObst = cbxShowObst.Checked;
@@ -210,7 +210,7 @@ namespace EVNEVIO
         {
             // Cancel throws away edits by writing the last saved or loaded state back into the
             // controls.
-            this.Hide();
+            this.Close();
             copieSensorsStateToNUD();
         }
 

@@ -113,7 +113,7 @@ namespace EVNEVIO
 
         private void pictureBoxQuit_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.Close();
         }
 
         private void pictureBoxSpeed40_Click(object sender, EventArgs e)

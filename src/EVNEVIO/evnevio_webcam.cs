@@ -1971,6 +1971,7 @@ namespace EVNEVIO
             this.Controls.Add(this.webcamPictureBox);
             this.Controls.Add(this.barreMenu);
             this.Cursor = System.Windows.Forms.Cursors.Default;
+            this.KeyPreview = true;
             this.MainMenuStrip = this.barreMenu;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
