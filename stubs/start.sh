@@ -12,9 +12,26 @@ mkdir -p "$run"
 mono=$(readlink -f "$(command -v mono)")
 cmp -s "$mono" "$run/EVNEVIO" || cp "$mono" "$run/EVNEVIO"
 
+# Board stand-in on a pseudo-terminal that SerialPort.GetPortNames lists ($EVNEVIO_BOARD_PORT,
+# /dev/ttyUSB0 by default), started again if it ends. The small
+# library ptyioctl.so lets Mono's SerialPort set the modem lines of a pseudo-terminal.
+port=${EVNEVIO_BOARD_PORT:-/dev/ttyUSB0}
+gcc -shared -fPIC -o "$run/ptyioctl.so" "$root/stubs/board/ptyioctl.c" -ldl
+board=
+if ! pgrep -f "PTY,link=$port," > /dev/null; then
+    while true; do
+        socat PTY,link="$port",raw,echo=0 \
+            EXEC:"mono $root/stubs/board/bin/Debug/net48/EVNEVIOBoard.exe $run/board-readings.txt" 2>> "$run/board.log"
+        sleep 0.2
+    done &
+    board=$!
+fi
+trap '[ -n "$board" ] && pkill -P "$board"; [ -n "$board" ] && kill "$board"' EXIT
+
 cd "$bin"
+export LD_PRELOAD=$run/ptyioctl.so
 if [ -n "${DISPLAY:-}" ]; then
-    exec "$run/EVNEVIO" EVNEVIO.exe
+    "$run/EVNEVIO" EVNEVIO.exe
 else
-    exec xvfb-run -a "$run/EVNEVIO" EVNEVIO.exe
+    xvfb-run -a "$run/EVNEVIO" EVNEVIO.exe
 fi

@@ -131,7 +131,7 @@ namespace EVNEVIO
         {
             myTimer.Interval = (double)interval;
             if (isConnected)
-                serialPortSendLine("t "+interval+200);
+                serialPortSendLine("t " + (interval + 200));
         }
 
         private void EVNEVIO_board_NewDataReceived(Object sender, EVNEVIO_boardEventArgs e)
@@ -223,12 +223,14 @@ namespace EVNEVIO
                 return false;
             }
             isConnected = true;
+            // Mono never raises DataReceived: a background thread hands it what arrives.
+            new System.Threading.Thread(readPortCom) { IsBackground = true }.Start();
 
             if (serialPortSendLine("i"))
             {
                 myTimer.Enabled = true;
                 // Busy-waits for the board's reply to "i" or for myTimer to expire; the reply
-                // comes in on the serial event thread. If no Interval was ever set, the timer uses
+                // comes in on the reading thread. If no Interval was ever set, the timer uses
                 // its default of 100 ms.
                 do{} while (!receiveReturn && !elapseTime);
                 if (elapseTime == false)
@@ -286,6 +288,20 @@ namespace EVNEVIO
         public String ReceiveString
         {
             get { return receiveString; }
+        }
+
+        private void readPortCom()
+        {
+            while (portCom.IsOpen)
+            {
+                try
+                {
+                    if (portCom.BytesToRead > 0)
+                        portCom_DataReceived(portCom, null);
+                }
+                catch { } // le port vient d'être fermé
+                System.Threading.Thread.Sleep(1);
+            }
         }
 
         private void portCom_DataReceived(object sender, SerialDataReceivedEventArgs e)
