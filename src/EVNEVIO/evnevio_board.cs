@@ -73,6 +73,8 @@ namespace EVNEVIO
             // bits.
             portCom.StopBits = StopBits.Two;
             portCom.DataReceived += new SerialDataReceivedEventHandler(portCom_DataReceived);
+            // Mono never raises DataReceived: a background thread hands it what arrives.
+            new System.Threading.Thread(readPortCom) { IsBackground = true }.Start();
             portCom.DtrEnable = true;
             portCom.RtsEnable = true;
             actualPotValue.Avance = 0;
@@ -223,8 +225,6 @@ namespace EVNEVIO
                 return false;
             }
             isConnected = true;
-            // Mono never raises DataReceived: a background thread hands it what arrives.
-            new System.Threading.Thread(readPortCom) { IsBackground = true }.Start();
 
             if (serialPortSendLine("i"))
             {
@@ -292,11 +292,11 @@ namespace EVNEVIO
 
         private void readPortCom()
         {
-            while (portCom.IsOpen)
+            while (true)
             {
                 try
                 {
-                    if (portCom.BytesToRead > 0)
+                    if (portCom.IsOpen && portCom.BytesToRead > 0)
                         portCom_DataReceived(portCom, null);
                 }
                 catch { } // le port vient d'être fermé

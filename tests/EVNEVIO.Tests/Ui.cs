@@ -24,9 +24,14 @@ namespace EVNEVIO.Tests
         /// Empties Documents/EVNEVIO, which is $HOME/EVNEVIO under Mono; the project gives the test
         /// host its own HOME.
         /// </summary>
+        public static string Folder
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "EVNEVIO"); }
+        }
+
         public static string NewHome()
         {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "EVNEVIO");
+            string folder = Folder;
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
             Messages.Clear();
@@ -91,6 +96,40 @@ namespace EVNEVIO.Tests
             t.Start();
             open();
             t.Dispose();
+        }
+
+        /// <summary>
+        /// Once a form of type T is shown, runs act on it (from a timer, so also inside a modal
+        /// loop that starts later).
+        /// </summary>
+        public static void When<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                    if (f is T && f.Visible)
+                    {
+                        t.Dispose();
+                        act((T)f);
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
+        /// <summary>
+        /// Pumps window messages until the condition holds, for at most ms; returns the condition.
+        /// </summary>
+        public static bool Until(Func<bool> condition, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return condition();
         }
 
         /// <summary>
