@@ -26,7 +26,18 @@ if ! pgrep -f "PTY,link=$port," > /dev/null; then
     done &
     board=$!
 fi
-trap '[ -n "$board" ] && pkill -P "$board"; [ -n "$board" ] && kill "$board"' EXIT
+
+# Update server stand-in, serving the files of $run/update (copied from stubs/update/files at the
+# first start) on 127.0.0.1; the program reaches http://updates.example through it as its proxy.
+update_port=${EVNEVIO_UPDATE_PORT:-8765}
+[ -d "$run/update" ] || cp -r "$root/stubs/update/files" "$run/update"
+server=
+if ! pgrep -f "UpdateServer.exe $run/update" > /dev/null; then
+    mono "$root/stubs/update/bin/Debug/net48/UpdateServer.exe" "$run/update" "$update_port" 2>> "$run/update.log" &
+    server=$!
+fi
+trap '[ -n "$board" ] && pkill -P "$board" && kill "$board"; [ -n "$server" ] && kill "$server"' EXIT
+export http_proxy=http://127.0.0.1:$update_port
 
 cd "$bin"
 export LD_PRELOAD=$run/ptyioctl.so

@@ -14,36 +14,36 @@ namespace EVNEVIO
         string appName;
 
         readonly string[] txtNotConnected = { " n'arrive pas à contrôler s'il y a de nouvelles mises à jour.\nVeuillez vérifier votre connexion internet."
-                                                , " does not manage to control if there are new updates.\nPlease check your Internet connection."
-                                                    , " kann nicht prüfen, ob neue Updates zu Verfügung stehen.\nÜberprüfen Sie bitte Ihren Internetanschluss."
+                                                , " kann nicht prüfen, ob neue Updates zu Verfügung stehen.\nÜberprüfen Sie bitte Ihren Internetanschluss."
+                                                    , " does not manage to control if there are new updates.\nPlease check your Internet connection."
                                                         , " non riesce a controllare se ci sono nuovi aggiornamenti disponibili.\nVerifichi prego la vostra connessione ad Internet." };
         readonly string[] txtNewUpdateDispo =    { "Une nouvelle mise à jour est disponible.\n"
-                                                      , "A new update is available.\n"
-                                                        , "Ein neues Update ist vorhanden.\n"
+                                                      , "Ein neues Update ist vorhanden.\n"
+                                                        , "A new update is available.\n"
                                                             , "Un nouvo aggiornamento è disponibile.\n" };
         readonly string[] txtNewUpdateDispo2 = { "Nouvelle version disponible : "
-                                                     , "New version available : "
-                                                       , "Neu verfügbare Version : "
+                                                     , "Neu verfügbare Version : "
+                                                       , "New version available : "
                                                            , "Nuova versione disponibile : " };
         readonly string[] txtActualVersion = { "Version actuelle : "
-                                                 , "Current version : "
-                                                   , "Aktuelle Version : "
+                                                 , "Aktuelle Version : "
+                                                   , "Current version : "
                                                        , "Versione attuale : " };
         readonly string[] txtDownlaod =      { "Voulez-vous la télécharger?"
-                                                 , "Do you want to download it?"
-                                                   , "Möchten Sie es herunterladen?"
+                                                 , "Möchten Sie es herunterladen?"
+                                                   , "Do you want to download it?"
                                                        , "Desidera scaricarla ?" };
         readonly string[] txtAJour =         { "Il n'y a pas de nouvelles mises à jour disponibles."
-                                                 , "There are no new updates available."
-                                                   , "Es gibt keine verfügbaren Updates. Die Software ist auf dem aktuellen Stand."
+                                                 , "Es gibt keine verfügbaren Updates. Die Software ist auf dem aktuellen Stand."
+                                                   , "There are no new updates available."
                                                        , "Non ci sono nuovi aggiornamenti disponibili." };
         readonly string[] txtUpdate =        { "Mise à jour"
                                                  , "Update"
                                                    , "Update"
                                                        , "Aggiornamento" };
         readonly string[] txtCannotDownload = { " n'arrive pas à télécharger l'exécutable."
-                                                  , " does not manage to download the executable."
-                                                    , " kann die ausfuhrbare Datei nicht herunterzuladen."
+                                                  , " kann die ausfuhrbare Datei nicht herunterzuladen."
+                                                    , " does not manage to download the executable."
                                                         , " non arriva a scaricare l'eseguibile." };
 
         public enum langue { francais, allemand, anglais, italien };

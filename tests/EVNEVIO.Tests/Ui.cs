@@ -18,6 +18,8 @@ namespace EVNEVIO.Tests
     static class Ui
     {
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>The button a message box is answered with; None closes it.</summary>
+        public static DialogResult Answer;
         private static Timer closer;
 
         /// <summary>
@@ -35,6 +37,7 @@ namespace EVNEVIO.Tests
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
             Messages.Clear();
+            Answer = DialogResult.None;
             if (closer == null)
             {
                 closer = new Timer { Interval = 100 };
@@ -52,7 +55,12 @@ namespace EVNEVIO.Tests
                     continue;
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add((string)text.GetValue(f));
-                f.Close();
+                Button answer = Array.Find((Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f),
+                    b => b != null && b.Text == Answer.ToString());
+                if (answer != null)
+                    answer.PerformClick();
+                else
+                    f.Close();
             }
         }
 
