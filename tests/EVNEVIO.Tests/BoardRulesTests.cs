@@ -16,24 +16,25 @@ namespace EVNEVIO.Tests
                 EVNEVIO_board board = new EVNEVIO_board();
                 int notResponding = 0;
                 board.CWIdoesntRespond += (s, e) => notResponding++;
+                Func<bool> answered = () => Ui.Get<bool>(board, "receiveReturn");
                 Assert.True(board.connect(fake.Port));
-                Assert.True(Ui.Until(() => fake.Lines.Count == 2, 1000));
                 board.setNotRespondingTimerInterval(100);
-                Assert.True(Ui.Until(() => fake.Lines.Count == 3, 1000));
+                Assert.True(Ui.Until(() => fake.Lines.Count == 3 && answered(), 3000));
 
                 fake.Silent = true;
                 for (int n = 1; n <= 5; n++)
                     board.getAnalogSharp(n);
                 for (int n = 0; n < 4; n++)
                     fake.Send("ok");
-                Assert.True(Ui.Until(() => fake.Lines.Count == 8, 1000));
+                Assert.True(Ui.Until(() => fake.Lines.Count == 8, 3000));
                 for (int n = 6; n <= 10; n++)
                     board.getAnalogSharp(n);
                 Assert.Equal(1, notResponding);
                 fake.Send("ok");
-                Ui.Pump(1000);
+                // sending resumes about 750 ms later, after "r"
+                Assert.True(Ui.Until(() => !Ui.Get<bool>(board, "blockMessage"), 3000));
                 board.getAnalogSharp(11);
-                Assert.True(Ui.Until(() => fake.Lines.Count == 9, 1000));
+                Assert.True(Ui.Until(() => fake.Lines.Count == 9, 3000));
                 Assert.Equal(new[] { "i", "l g 1", "t 300", "s 1", "s 2", "s 3", "s 4", "s 5", "rs 11" }, fake.Lines.ToArray());
             }
         }

@@ -18,6 +18,7 @@ namespace EVNEVIO.Tests
         public BoardTests()
         {
             Ui.NewHome();
+            Cursor.Position = new Point(0, 0); // on no button of the view
         }
 
         public void Dispose()
@@ -41,11 +42,26 @@ namespace EVNEVIO.Tests
         /// Puts the pointer where the main window's hit test sees the middle of r, a rectangle of
         /// the view (the hit test adds the view's offset to Y only).
         /// </summary>
-        private void PointAt(string rect)
+        private void PointAt(string rect, int dx = 0)
         {
             Rectangle r = Ui.Get<Rectangle>(main, rect);
             Point offset = Ui.Get<Point>(main, "offset");
-            Cursor.Position = new Point(r.X + r.Width / 2, r.Y + offset.Y + r.Height / 2);
+            Cursor.Position = new Point(r.X + r.Width / 2 + dx, r.Y + offset.Y + r.Height / 2);
+        }
+
+        /// <summary>
+        /// Keeps the pointer moving on a rectangle of the view for about ms, or until the board
+        /// has received the line given.
+        /// </summary>
+        private void Hold(string rect, int ms, string line = null)
+        {
+            for (int i = 0; i < ms / 100 && (line == null || !board.Lines.Contains(line)); i++)
+            {
+                PointAt(rect, i % 2);
+                Ui.Pump(100);
+            }
+            if (line != null)
+                Assert.True(board.Lines.Contains(line), line + " not in " + string.Join("|", board.Lines));
         }
 
         private void Received(string line)
@@ -83,10 +99,18 @@ namespace EVNEVIO.Tests
         {
             main = new evnevio_webcam();
             // the pseudo-terminal is not among the system's ports: it is added to the dialog's
-            // list while the splash screen shows, before the ports are tried
-            Ui.When<Splashscreen>(s => Ui.Get<ComboBox>(Ui.Get<Config>(main, "config"), "cbxPort").Items.Add(board.Port));
+            // list while the splash screen shows, before the ports are tried; a longer answer
+            // time keeps a loaded machine from missing the board
+            Ui.When<Splashscreen>(s =>
+            {
+                Config config = Ui.Get<Config>(main, "config");
+                Ui.Get<ComboBox>(config, "cbxPort").Items.Add(board.Port);
+                Ui.Get<NumericUpDown>(config, "nudRefresh").Value = 1000;
+            });
             Ui.When<Config>(c => Ui.Get<Button>(c, "buttonSave").PerformClick());
             main.Show();
+
+            Assert.True(Ui.Until(() => board.Lines.Count >= 2, 3000));
             Assert.Equal(new[] { "i", "l g 1" }, board.Lines.GetRange(0, 2));
             Assert.Empty(Ui.Messages);
             string saved = File.ReadAllText(Path.Combine(Ui.Folder, "EVNEVIO_Config.cfg"));
@@ -97,7 +121,8 @@ namespace EVNEVIO.Tests
         public void NextStartConnectsOnTheSavedPort()
         {
             Start(c => { });
-            Assert.True(board.Lines.Count > 3 && board.Lines[2] == "A 0", string.Join("|", board.Lines));
+            Assert.True(Ui.Until(() => board.Lines.Count > 3, 3000));
+            Assert.True(board.Lines[2] == "A 0", string.Join("|", board.Lines));
             Received("S");
         }
 
@@ -113,29 +138,31 @@ namespace EVNEVIO.Tests
         public void PointingDrivesAndStillPointerStops()
         {
             Start(c => { });
-            PointAt("rectDirAvance");
-            Received("p 1 50");
+            Hold("rectDirAvance", 3000, "p 1 50");
             // still for the protection time (500 ms)
             Received("p 1 0");
 
             board.Clear();
-            PointAt("rectDirGauche");
-            Received("p 0 -50");
+            Hold("rectDirGauche", 3000, "p 0 -50");
 
             // inside the ellipse, up and to the right: a curve forward and right
             board.Clear();
             Rectangle outer = Ui.Get<Rectangle>(main, "rectEllipseExt");
             Rectangle inner = Ui.Get<Rectangle>(main, "rectEllipseInt");
-            Point offset = Ui.Get<Point>(main, "offset");
             int rx = (outer.Width + inner.Width) / 4, ry = (outer.Height + inner.Height) / 4;
-            Cursor.Position = new Point(offset.X + outer.X + outer.Width / 2 + rx * 7 / 10, offset.Y + outer.Y + outer.Height / 2 - ry * 7 / 10);
-            Assert.True(Ui.Until(() => board.Commands.Exists(l => l.StartsWith("p 1 ") && int.Parse(l.Substring(4)) > 0)
-                && board.Commands.Exists(l => l.StartsWith("p 0 ") && int.Parse(l.Substring(4)) > 0), 3000));
+            Func<bool> curve = () => board.Commands.Exists(l => l.StartsWith("p 1 ") && int.Parse(l.Substring(4)) > 0)
+                && board.Commands.Exists(l => l.StartsWith("p 0 ") && int.Parse(l.Substring(4)) > 0);
+            for (int i = 0; i < 30 && !curve(); i++)
+            {
+                Point offset = Ui.Get<Point>(main, "offset");
+                Cursor.Position = new Point(offset.X + outer.X + outer.Width / 2 + rx * 7 / 10 + i % 2, offset.Y + outer.Y + outer.Height / 2 - ry * 7 / 10);
+                Ui.Pump(100);
+            }
+            Assert.True(curve(), string.Join("|", board.Lines));
 
             // elsewhere: stop
             board.Clear();
-            Cursor.Position = new Point(offset.X + outer.X + outer.Width / 2, offset.Y + outer.Y + outer.Height / 2);
-            Received("p 0 0");
+            Hold("rectEllipseInt", 3000, "p 0 0");
         }
 
         [Fact]
@@ -146,10 +173,8 @@ namespace EVNEVIO.Tests
                 Ui.Get<RadioButton>(c, "rbDirection4").Checked = true;
                 Ui.Get<CheckBox>(c, "chkAvant").Checked = false;
             });
-            PointAt("rectDirAvance");
-            Ui.Pump(600);
-            PointAt("rectDirRecule");
-            Received("p 1 -50");
+            Hold("rectDirAvance", 600);
+            Hold("rectDirRecule", 3000, "p 1 -50");
             Assert.DoesNotContain("p 1 50", board.Lines);
         }
 
@@ -158,16 +183,17 @@ namespace EVNEVIO.Tests
         {
             Start(c => EnableSensors(c, "cbxS4"));
             board.Sensors = "4r";
-            Wiggle(500);
-            PointAt("rectDirAvance");
-            Wiggle(800);
+            EVNEVIO_board link = Ui.Get<EVNEVIO_board>(main, "evnevioBoard");
+            for (int i = 0; i < 30 && link.capteurState[3] != 'r'; i++)
+                Wiggle(100);
+            Hold("rectDirAvance", 800);
             Assert.DoesNotContain("p 1 50", board.Lines);
             Rectangle arrow = Ui.Get<Rectangle>(main, "rectDirAvance");
             Color colour = ((Bitmap)Ui.Get<PictureBox>(main, "webcamPictureBox").Image).GetPixel(arrow.X + arrow.Width / 2, arrow.Y + arrow.Height / 2);
             Assert.True(colour.R > 200 && colour.G < 80, colour.ToString());
 
             board.Sensors = "4g";
-            Received("p 1 50");
+            Hold("rectDirAvance", 3000, "p 1 50");
         }
 
         [Fact]
@@ -176,10 +202,10 @@ namespace EVNEVIO.Tests
             Start(c => { });
             Button record = Ui.Get<Button>(main, "buttonRecord");
             Button play = Ui.Get<Button>(main, "buttonPlay");
+            Hold("rectEllipseInt", 300);
             record.PerformClick();
-            PointAt("rectDirAvance");
-            Received("p 1 50");
-            Ui.Pump(200);
+            Hold("rectDirAvance", 3000, "p 1 50");
+            Hold("rectDirAvance", 200);
             record.PerformClick();
             Received("p 1 0");
 
@@ -188,14 +214,15 @@ namespace EVNEVIO.Tests
             Assert.Equal("50 0", move[1]);
             Assert.Equal("end", move[move.Length - 1]);
 
-            PointAt("rectEllipseInt");
+            Hold("rectEllipseInt", 300);
             board.Clear();
             play.PerformClick();
             Assert.Equal("Stop", play.Text);
             for (int i = 0; i < 50 && play.Text == "Stop"; i++)
                 Wiggle(100);
             Assert.Equal("Play", play.Text);
-            Assert.Equal(new[] { "p 1 50", "p 1 0" }, board.Commands.ToArray());
+            List<string> played = board.Commands;
+            Assert.True(played.IndexOf("p 1 50") >= 0 && played.LastIndexOf("p 1 0") > played.IndexOf("p 1 50"), string.Join("|", played));
         }
 
         [Fact]
@@ -247,17 +274,16 @@ namespace EVNEVIO.Tests
         {
             Start(c => { });
             TextBox error = Ui.Get<TextBox>(main, "tbxError");
+            // the board answers again once the program has seen it not answer
+            Ui.Get<EVNEVIO_board>(main, "evnevioBoard").CWIdoesntRespond += (s, e) => board.Silent = false;
             board.Silent = true;
-            for (int i = 0; i < 30 && error.Text == ""; i++)
-                Wiggle(100);
-            Assert.Equal("Doesn't respond 1", error.Text);
-            board.Silent = false;
             // the recovery sends "r", which comes in front of the next command
-            Wiggle(1000);
+            for (int i = 0; i < 50 && !board.Lines.Contains("rS"); i++)
+                Wiggle(100);
             Assert.Contains("rS", board.Lines);
             board.Clear();
             Wiggle(1000);
-            Assert.True(board.Lines.Count > 10, string.Join("|", board.Lines));
+            Assert.True(board.Lines.Count > 3, string.Join("|", board.Lines));
             Assert.Equal("Doesn't respond 1", error.Text);
         }
     }

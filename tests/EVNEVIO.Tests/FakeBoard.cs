@@ -77,7 +77,7 @@ namespace EVNEVIO.Tests
         /// <summary>The lines received, without the "S" of each refresh.</summary>
         public List<string> Commands
         {
-            get { return Lines.FindAll(l => l != "S"); }
+            get { return Lines.FindAll(l => l.TrimStart('r') != "S"); }
         }
 
         public void Clear()
