@@ -31,7 +31,7 @@ namespace EVNEVIO.Tests
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "EVNEVIO"); }
         }
 
-        public static string NewHome()
+        public static void NewHome()
         {
             string folder = Folder;
             if (Directory.Exists(folder))
@@ -44,7 +44,6 @@ namespace EVNEVIO.Tests
                 closer.Tick += (s, e) => CloseMessageBoxes();
                 closer.Start();
             }
-            return folder;
         }
 
         private static void CloseMessageBoxes()
