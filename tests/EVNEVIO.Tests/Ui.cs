@@ -23,14 +23,17 @@ namespace EVNEVIO.Tests
         private static Timer closer;
 
         /// <summary>
-        /// Empties Documents/EVNEVIO, which is $HOME/EVNEVIO under Mono; the project gives the test
-        /// host its own HOME.
+        /// Documents/EVNEVIO, which is $HOME/EVNEVIO under Mono; the project gives the test host
+        /// its own HOME.
         /// </summary>
         public static string Folder
         {
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "EVNEVIO"); }
         }
 
+        /// <summary>
+        /// Empties the program's folder and forgets the message boxes seen.
+        /// </summary>
         public static void NewHome()
         {
             string folder = Folder;
