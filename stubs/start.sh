@@ -13,8 +13,8 @@ mono=$(readlink -f "$(command -v mono)")
 cmp -s "$mono" "$run/EVNEVIO" || cp "$mono" "$run/EVNEVIO"
 
 # Board stand-in on a pseudo-terminal that SerialPort.GetPortNames lists ($EVNEVIO_BOARD_PORT,
-# /dev/ttyUSB0 by default), started again if it ends. The small
-# library ptyioctl.so lets Mono's SerialPort set the modem lines of a pseudo-terminal.
+# /dev/ttyUSB0 by default), started again if it ends. The small library ptyioctl.so lets
+# Mono's SerialPort set the modem lines of a pseudo-terminal.
 port=${EVNEVIO_BOARD_PORT:-/dev/ttyUSB0}
 gcc -shared -fPIC -o "$run/ptyioctl.so" "$root/stubs/board/ptyioctl.c" -ldl
 board=
