@@ -88,7 +88,7 @@ namespace EVNEVIO
             buttonSave.Text         = rm.GetString("buttonSave.Text");
             cbxColEllipse.Text      = rm.GetString("cbxColEllipse.Text");
             cbxShowObst.Text        = rm.GetString("cbxShowObst.Text");
-            cbxShowObst2.Text       = rm.GetString("cbxShowObst.Text");
+            cbxShowObst2.Text       = rm.GetString("cbxShowObst2.Text");
             cbxShowYellow.Text      = rm.GetString("cbxShowYellow.Text");
             cbxStopAuto.Text        = rm.GetString("cbxStopAuto.Text");
             combxMotorisation.Items[0] = rm.GetString("combxMotorisation.Items");
