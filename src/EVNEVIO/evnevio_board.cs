@@ -17,9 +17,10 @@ namespace EVNEVIO
         private SerialPort portCom;
         private String receiveString;
         private bool isConnected = false;
-        private bool receiveReturn = true;
-        private bool elapseTime = false;
-        private bool blockMessage = false;
+        // written by the reading and timer threads, read by the waiting loops
+        private volatile bool receiveReturn = true;
+        private volatile bool elapseTime = false;
+        private volatile bool blockMessage = false;
 
         private String receiveString2 = "";
         /// <summary>
@@ -141,22 +142,25 @@ namespace EVNEVIO
             // Any received line counts as the answer to the last command: the next queued command
             // is written, or, if the queue is empty, sending is allowed again.
             myTimer.Enabled = false;
-            if (stringToWrite[0] != null && portCom.IsOpen)
+            lock (stringToWrite) // the queue is also filled by serialPortSendLine on another thread
             {
-                portCom.WriteLine(stringToWrite[0]);
-                stringToWrite[0] = null;
-                // Shifts the remaining entries down by one so the oldest command is always at
-                // index 0.
-                for (int i = 1; i < stringToWrite.Length; i++)
+                if (stringToWrite[0] != null && portCom.IsOpen)
                 {
-                    if (stringToWrite[i] == null)
-                        break;
-                    stringToWrite[i - 1] = stringToWrite[i];
-                    stringToWrite[i] = null;
+                    portCom.WriteLine(stringToWrite[0]);
+                    stringToWrite[0] = null;
+                    // Shifts the remaining entries down by one so the oldest command is always at
+                    // index 0.
+                    for (int i = 1; i < stringToWrite.Length; i++)
+                    {
+                        if (stringToWrite[i] == null)
+                            break;
+                        stringToWrite[i - 1] = stringToWrite[i];
+                        stringToWrite[i] = null;
+                    }
                 }
+                else
+                    receiveReturn = true;
             }
-            else
-                receiveReturn = true;
 
             // An empty line would throw here, since index 0 is read without a length check.
             if (receiveString[0] == 'S')
@@ -167,12 +171,10 @@ namespace EVNEVIO
                 switch (receiveString[1])
                 {
                     case '1':
-                        // Convert.ToInt32 on a char gives its character code, so '1' is stored as
-                        // 49, not 1.
-                        contacteur1State = Convert.ToInt32(receiveString[3]);
+                        contacteur1State = receiveString[3] - '0';
                         break;
                     case '2':
-                        contacteur2State = Convert.ToInt32(receiveString[3]);
+                        contacteur2State = receiveString[3] - '0';
                         break;
                 }
             }
@@ -347,34 +349,37 @@ namespace EVNEVIO
 
             if (portCom.IsOpen)
             {
-                if (receiveReturn) // si le programme n'envoit pas un message en attendant sa confirmation
+                lock (stringToWrite) // the answer's handler empties the queue on the reading thread
                 {
-                    receiveReturn = false;
-                    portCom.WriteLine(str);
-                }
-                else
-                {
-                    int i;
-                    for (i = 0; i < stringToWrite.Length; i++) // on cherche si il y a de la place dans le tableau de transmission
+                    if (receiveReturn) // si le programme n'envoit pas un message en attendant sa confirmation
                     {
-                        if (stringToWrite[i] == null)
-                        {
-                            stringToWrite[i] = str; // il y a de la place => on place les données à envoyer à la suite
-                            break;
-                        }
+                        receiveReturn = false;
+                        portCom.WriteLine(str);
                     }
-                    // The queue is full: everything pending is dropped, sending is blocked,
-                    // listeners are told the board is not answering, and the recovery timer
-                    // starts.
-                    if (i >= stringToWrite.Length) // il n'y a pas de place => erreur
+                    else
                     {
-                        blockMessage = true;
-                        for (i = 0; i < stringToWrite.Length; i++)
-                            stringToWrite[i] = null;
-                        sendCWIdoesntRespond();
-                        tc = timerCauses.doesntRespond1;
-                        myTimerErr.Enabled = true;
-                        return false;
+                        int i;
+                        for (i = 0; i < stringToWrite.Length; i++) // on cherche si il y a de la place dans le tableau de transmission
+                        {
+                            if (stringToWrite[i] == null)
+                            {
+                                stringToWrite[i] = str; // il y a de la place => on place les données à envoyer à la suite
+                                break;
+                            }
+                        }
+                        // The queue is full: everything pending is dropped, sending is blocked,
+                        // listeners are told the board is not answering, and the recovery timer
+                        // starts.
+                        if (i >= stringToWrite.Length) // il n'y a pas de place => erreur
+                        {
+                            blockMessage = true;
+                            for (i = 0; i < stringToWrite.Length; i++)
+                                stringToWrite[i] = null;
+                            sendCWIdoesntRespond();
+                            tc = timerCauses.doesntRespond1;
+                            myTimerErr.Enabled = true;
+                            return false;
+                        }
                     }
                 }
                 return true;
@@ -646,11 +651,11 @@ namespace EVNEVIO
         public void loadConfigSensor(bool[] isActif, int[] limitOrange, int[] limitRed, bool stopAuto, ConfigSensor.TypeMotorisation motType)
         {
             // Assure de n'envoyer que ce qui est needed
-            do{} while (!receiveReturn);
+            waitReturn();
             serialPortSendLine("A " + sharpActifCode(isActif));
-            do { } while (!receiveReturn);
+            waitReturn();
             stopAutomatically(stopAuto);
-            do { } while (!receiveReturn);
+            waitReturn();
             setMotorisationType(motType);
 
             for (int i = 0; i < isActif.Length && i < sharpActif.Length; i++)
@@ -658,12 +663,22 @@ namespace EVNEVIO
                 sharpActif[i] = isActif[i];
                 if(sharpActif[i])
                 {
-                    do{} while (!receiveReturn);
+                    waitReturn();
                     // The board numbers sensors from 1, so index i is sent as i+1. limitOrange and
                     // limitRed must be at least as long as the active range.
                     serialPortSendLine("L " + (i + 1) + " " + limitOrange[i] + " " + limitRed[i]);
                 }
             }
+        }
+
+        /// <summary>
+        /// Waits for the answer to the last command, at most the not-responding time: a board
+        /// that does not answer lets the next command go to the queue, whose overflow reports it.
+        /// </summary>
+        private void waitReturn()
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(myTimer.Interval);
+            do { } while (!receiveReturn && DateTime.Now < end);
         }
 
         public void setMotorisationType(ConfigSensor.TypeMotorisation motType) 
@@ -687,7 +702,7 @@ namespace EVNEVIO
 
         public void noSensors()
         {
-            do { } while (!receiveReturn);
+            waitReturn();
             serialPortSendLine("A 0");
         }
 

@@ -40,6 +40,30 @@ namespace EVNEVIO.Tests
         }
 
         [Fact]
+        public void SensorSettingsToABoardThatStopsAnsweringDoNotHang()
+        {
+            using (FakeBoard fake = new FakeBoard())
+            {
+                EVNEVIO_board board = new EVNEVIO_board();
+                int notResponding = 0;
+                board.CWIdoesntRespond += (s, e) => notResponding++;
+                Assert.True(board.connect(fake.Port));
+                board.setNotRespondingTimerInterval(100);
+                Assert.True(Ui.Until(() => fake.Lines.Count == 3 && Ui.Get<bool>(board, "receiveReturn"), 3000));
+
+                fake.Silent = true;
+                bool[] all = { true, true, true, true, true, true, true, true, true, true, true, true };
+                int[] limits = new int[12];
+                System.Threading.Thread save = new System.Threading.Thread(() =>
+                    board.loadConfigSensor(all, limits, limits, true, ConfigSensor.TypeMotorisation.Avant)) { IsBackground = true };
+                save.Start();
+                Assert.True(save.Join(10000), "loadConfigSensor still waiting for the board");
+                Assert.Equal(1, notResponding);
+                Assert.Equal("A 4095", fake.Lines[3]);
+            }
+        }
+
+        [Fact]
         public void SensorStatesAreParsedFromNumbersAndLetters()
         {
             EVNEVIO_board board = new EVNEVIO_board();
