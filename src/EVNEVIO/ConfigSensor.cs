@@ -51,12 +51,13 @@ namespace EVNEVIO
 
         /// <summary>
         /// These fields mirror the last saved or loaded option state. The controls hold the live
-        /// edits, and these fields are what Cancel restores and what the file receives.
+        /// edits, and these fields are what Cancel restores and what the file receives. They start
+        /// as the designer checks the boxes.
         /// </summary>
-        bool comboStopAuto = false;
-        bool comboShowObst = false;
-        bool comboColEllipse = false;
-        bool comboShowYellow = false;
+        bool comboStopAuto = true;
+        bool comboShowObst = true;
+        bool comboColEllipse = true;
+        bool comboShowYellow = true;
         bool comboShowObst2 = false;
         int cmbxMot = 0;
 
@@ -324,7 +325,7 @@ namespace EVNEVIO
             string path = Path.Combine(pathFolder, configFile);
             if (File.Exists(path))
             {
-                int numSensor;
+                int numSensor, orange, red;
                 StreamReader strR = new StreamReader(path);
                 string line = strR.ReadLine();
                 // The file layout is one header line (never checked), five flag lines, the
@@ -355,15 +356,17 @@ namespace EVNEVIO
                 // layout. Non-numeric text throws out of this method.
                 cmbxMot = Convert.ToInt32(strR.ReadLine());
                 line = strR.ReadLine();
-                // The loop runs until it meets "end", so sensor lines may come in any order. A
-                // repeated sensor number overwrites the earlier one, and a sensor with no line
-                // keeps the values it already had.
-                while (line != "end")
+                // The loop runs until it meets "end" or the end of the file, so sensor lines may
+                // come in any order. A repeated sensor number overwrites the earlier one, and a
+                // sensor with no line keeps the values it already had.
+                while (line != "end" && line != null)
                 {
                     string[] tabl = line.Split(' ');
                     try
                     {
                         numSensor = Convert.ToInt32(tabl[0]);
+                        orange = Convert.ToInt32(tabl[2]);
+                        red = Convert.ToInt32(tabl[3]);
                     }
                     catch
                     {
@@ -392,8 +395,8 @@ namespace EVNEVIO
                     // The fields are split on single spaces, so a line must hold exactly "number
                     // active orange red". For example, "3 1 700 1500" enables sensor 3 with orange
                     // 700 and red 1500.
-                    sensorsState.limitOrange[numSensor] = Convert.ToInt32(tabl[2]);
-                    sensorsState.limitRed[numSensor] = Convert.ToInt32(tabl[3]);
+                    sensorsState.limitOrange[numSensor] = orange;
+                    sensorsState.limitRed[numSensor] = red;
                     line = strR.ReadLine();
                 }
                 strR.Close();

@@ -108,7 +108,10 @@ namespace EVNEVIO
             Pen pen2 = new Pen(Color.Black,3);
             Graph.DrawRectangle(pen, barreVerte);
             Graph.DrawRectangle(pen2, carre);
+            pen.Dispose(); pen2.Dispose(); Graph.Dispose();
+            Image old = pbx.Image;
             pbx.Image = MyBitmap;
+            if (old != null) old.Dispose(); // la barre précédente n'est plus affichée
         }
 
         private void pictureBoxQuit_Click(object sender, EventArgs e)

@@ -51,7 +51,7 @@ namespace EVNEVIO
         private bool isLoaded = false; // form chargé ?
         private bool aLeFocus = true; // EVNEVIO est il au premier plan ?
         private int opacity; // opacité des zones bloquées
-        private bool first_time = true; // permet au programme de faire un inite
+        private bool first_time = true; // sans caméra, l'overlay est à (re)dessiner
         private IContainer components = null; // objet contenant tous les composants graphics de la fenêtre
         # endregion
 
@@ -113,7 +113,7 @@ namespace EVNEVIO
                 }
             }
 
-            if (x >= this.rectContacteur.X && x <= this.rectContacteur.X + this.rectContacteur.Width)
+            if (this.config.contacteursUtilisable && x >= this.rectContacteur.X && x <= this.rectContacteur.X + this.rectContacteur.Width)
             {
                 if (y >= this.rectContacteur.Y && y <= this.rectContacteur.Y + this.rectContacteur.Height)
                 {
@@ -138,6 +138,8 @@ namespace EVNEVIO
 
         private void evnevio_webcam_FormClosed(object sender, FormClosedEventArgs e)
         {
+            if (this.buttonRecord.Text == "Stop") // enregistrement en cours : le termine comme le bouton Stop
+                this.buttonRecord_Click(this, e);
             if (evnevioBoard != null)
                 evnevioBoard.stop();
         }
@@ -260,7 +262,7 @@ namespace EVNEVIO
                         rectDirGauche = new Rectangle(Convert.ToInt32(this.Size.Width * 0.05 - borderWidth), Convert.ToInt32(this.Size.Height * 0.2),
                             config.NubHeightLR, Convert.ToInt32(this.Size.Height * 0.55));
                         rectDirDroite = new Rectangle(Convert.ToInt32(this.Size.Width - this.Size.Width * 0.05 - config.NubHeightLR), 
-                            Convert.ToInt32(this.Size.Height * 0.2 - 1 * menuHeight), config.NubHeightLR, Convert.ToInt32(this.Size.Height * 0.55));
+                            Convert.ToInt32(this.Size.Height * 0.2), config.NubHeightLR, Convert.ToInt32(this.Size.Height * 0.55));
                     }
                     else
                     {
@@ -543,7 +545,7 @@ namespace EVNEVIO
             // crée le timer de rafraichissement
             this.myTimer = new System.Windows.Forms.Timer();
             this.myTimer.Tick += new EventHandler(this.myTimer_Tick);
-            this.myTimer.Interval = 1;
+            this.myTimer.Interval = config.RefreshOrder / 2; // deux cycles par ordre (timer2x)
             this.myTimer.Start();
 
             this.isLoaded = true; // l'initialisation est finie
@@ -662,13 +664,14 @@ namespace EVNEVIO
         private void evnevioBoard_NewDataReceived(object sender, EVNEVIO_boardEventArgs e)
         {
             this.receiveString = e.DataReceived;
+            first_time = true; // sans caméra, l'overlay est redessiné avec l'état des capteurs
         }
 
         #endregion
 
         #region Timer envoi order et checkmouse
         /// <summary>
-        /// déclémché à chaque cycle du timer (toutes les 12-13 ms)
+        /// déclémché à chaque cycle du timer (toutes les RefreshOrder / 2 ms)
         /// </summary>
         private void myTimer_Tick(object sender, EventArgs e)
         {
@@ -680,7 +683,9 @@ namespace EVNEVIO
                 }
                 catch (Exception eError)
                 {
+                    myTimer.Stop(); // pas d'autre capture tant que le message est affiché
                     MessageBox.Show(eError.Message); // s'affiche si la capture d'image echoue
+                    myTimer.Start();
                 }
             }
             else
@@ -1043,7 +1048,9 @@ namespace EVNEVIO
             Graphics myGraphics = Graphics.FromImage(myNewBitmap); // déclaration nouvelle image
 
             // On crée un nouveau bitmap et on lui passe la picturebox pour que le bitmap fasse la même taille que la picturebox
+            Image oldImage = webcamPictureBox.Image;
             webcamPictureBox.Image = myNewBitmap;
+            if (oldImage != null) oldImage.Dispose(); // l'image précédente n'est plus affichée
 
             // On colore le picture box en vert, on y dessine les flèches noires et on affiche les secteurs deds ellipses
             Image imgFleche = global::EVNEVIO.Properties.Resources.fleche;
@@ -1063,7 +1070,9 @@ namespace EVNEVIO
                     Color coulFill = Color.FromArgb(50, Color.LimeGreen);
                     SolidBrush myBrush = new SolidBrush(coulFill);
                     myGraphics.FillPath(myBrush, myEllipsePath);
+                    myBrush.Dispose();
                 }
+                myPen.Dispose(); myEllipsePath.Dispose();
             }
 
             #region image avance
@@ -1242,6 +1251,7 @@ namespace EVNEVIO
                     myColor = Color.FromArgb(opacity, Color.Red);
                     SolidBrush myBrush = new SolidBrush(myColor);
                     myGraphics.FillPath(myBrush, myEllipsePath2);
+                    myPen.Dispose(); myBrush.Dispose();
                 }
             }
             else if (config.isBarres && (
@@ -1256,6 +1266,7 @@ namespace EVNEVIO
                     myColor = Color.FromArgb(opacity, Color.LightYellow);
                     SolidBrush myBrush = new SolidBrush(myColor);
                     myGraphics.FillPath(myBrush, myEllipsePath2);
+                    myPen.Dispose(); myBrush.Dispose();
                 }
             }
             else
@@ -1270,9 +1281,11 @@ namespace EVNEVIO
                         myColor = Color.FromArgb(opacity, Color.LimeGreen);
                         SolidBrush myBrush = new SolidBrush(myColor);
                         myGraphics.FillPath(myBrush, myEllipsePath2);
+                        myPen.Dispose(); myBrush.Dispose();
                     }
                 }
             }
+            myEllipsePath2.Dispose();
             #endregion
 
             #region barre gauche
@@ -1291,6 +1304,7 @@ namespace EVNEVIO
                     myColor = Color.FromArgb(opacity, Color.Red);
                     SolidBrush myBrush = new SolidBrush(myColor);
                     myGraphics.FillPath(myBrush, myEllipsePath3);
+                    myPen.Dispose(); myBrush.Dispose();
                 }
             }
             else if (config.isBarres && (
@@ -1305,6 +1319,7 @@ namespace EVNEVIO
                     myColor = Color.FromArgb(opacity, Color.LightYellow);
                     SolidBrush myBrush = new SolidBrush(myColor);
                     myGraphics.FillPath(myBrush, myEllipsePath3);
+                    myPen.Dispose(); myBrush.Dispose();
                 }
             }
             else
@@ -1319,9 +1334,11 @@ namespace EVNEVIO
                         myColor = Color.FromArgb(opacity, Color.LimeGreen);
                         SolidBrush myBrush = new SolidBrush(myColor);
                         myGraphics.FillPath(myBrush, myEllipsePath3);
+                        myPen.Dispose(); myBrush.Dispose();
                     }
                 }
             }
+            myEllipsePath3.Dispose();
             #endregion
 
             #region barre recule
@@ -1340,6 +1357,7 @@ namespace EVNEVIO
                     myColor = Color.FromArgb(opacity, Color.Red);
                     SolidBrush myBrush = new SolidBrush(myColor);
                     myGraphics.FillPath(myBrush, myEllipsePath4);
+                    myPen.Dispose(); myBrush.Dispose();
                 }
             }
             else if (config.isBarres && (
@@ -1354,6 +1372,7 @@ namespace EVNEVIO
                     myColor = Color.FromArgb(opacity, Color.LightYellow);
                     SolidBrush myBrush = new SolidBrush(myColor);
                     myGraphics.FillPath(myBrush, myEllipsePath4);
+                    myPen.Dispose(); myBrush.Dispose();
                 }
             }
             else
@@ -1368,9 +1387,11 @@ namespace EVNEVIO
                         myColor = Color.FromArgb(opacity, Color.LimeGreen);
                         SolidBrush myBrush = new SolidBrush(myColor);
                         myGraphics.FillPath(myBrush, myEllipsePath4);
+                        myPen.Dispose(); myBrush.Dispose();
                     }
                 }
             }
+            myEllipsePath4.Dispose();
             #endregion
 
             #region barre droite
@@ -1389,6 +1410,7 @@ namespace EVNEVIO
                     myColor = Color.FromArgb(opacity, Color.Red);
                     SolidBrush myBrush = new SolidBrush(myColor);
                     myGraphics.FillPath(myBrush, myEllipsePath5);
+                    myPen.Dispose(); myBrush.Dispose();
                 }
             }
             else if (config.isBarres && (
@@ -1403,6 +1425,7 @@ namespace EVNEVIO
                     myColor = Color.FromArgb(opacity, Color.LightYellow);
                     SolidBrush myBrush = new SolidBrush(myColor);
                     myGraphics.FillPath(myBrush, myEllipsePath5);
+                    myPen.Dispose(); myBrush.Dispose();
                 }
             }
             else
@@ -1417,9 +1440,11 @@ namespace EVNEVIO
                         myColor = Color.FromArgb(opacity, Color.LimeGreen);
                         SolidBrush myBrush = new SolidBrush(myColor);
                         myGraphics.FillPath(myBrush, myEllipsePath5);
+                        myPen.Dispose(); myBrush.Dispose();
                     }
                 }
             }
+            myEllipsePath5.Dispose();
             #endregion
 
             #region sharps
@@ -1457,6 +1482,7 @@ namespace EVNEVIO
                                 {
                                     myGraphics.FillEllipse(myBrush, rectSharp2[i]);
                                 }
+                                myBrush.Dispose();
                             }
 
                             if (zone[i] >= 0)
@@ -1492,6 +1518,7 @@ namespace EVNEVIO
                             {
                                 myGraphics.FillEllipse(myBrush2, rectSharp2[i]);
                             }
+                            myBrush2.Dispose();
 
                             if (zone[i] >= 0)
                             {
@@ -1533,6 +1560,7 @@ namespace EVNEVIO
                     myEllipsePath.AddArc(rectEllipseInt, arc[i].startAngle + arc[i].sweepAngle, -arc[i].sweepAngle);
                     SolidBrush myBrush = new SolidBrush(coulFill);
                     myGraphics.FillPath(myBrush, myEllipsePath);
+                    myBrush.Dispose(); myEllipsePath.Dispose();
                 }
             }
             #endregion
@@ -1542,15 +1570,20 @@ namespace EVNEVIO
 
             // Dessine les boutons
             if (config.fermetureAutorise)
-                myGraphics.DrawImage(global::EVNEVIO.Properties.Resources.quit, rectQuit);
+                using (Image img = global::EVNEVIO.Properties.Resources.quit)
+                    myGraphics.DrawImage(img, rectQuit);
 
             if (config.vitesseModifiable)
-                myGraphics.DrawImage(global::EVNEVIO.Properties.Resources.speedometer, rectSpeed);
+                using (Image img = global::EVNEVIO.Properties.Resources.speedometer)
+                    myGraphics.DrawImage(img, rectSpeed);
 
             if (config.contacteursUtilisable)
-                myGraphics.DrawImage(global::EVNEVIO.Properties.Resources.contacteur, rectContacteur);
+                using (Image img = global::EVNEVIO.Properties.Resources.contacteur)
+                    myGraphics.DrawImage(img, rectContacteur);
 
             #endregion
+            myGraphics.Dispose();
+            imgFleche.Dispose(); imgFlecheR.Dispose(); imgFlecheY.Dispose();
         }
         #endregion
 
@@ -1652,10 +1685,10 @@ namespace EVNEVIO
         {
             if (buttonPlay.Text == "Play")
             {
-                buttonRecord.Enabled = false;
                 StreamReader srRecMove;
 
                 if (!File.Exists(Path.Combine(pathFolder, moveFile))) return;
+                buttonRecord.Enabled = false;
                 srRecMove = new StreamReader(Path.Combine(pathFolder, moveFile));
                 srRecMove.ReadLine();       // dès le départ, ne lis pas le fichier, car dépend du nombre de mouvement dans un seul fichier pour compatibilité avec vers future (normalement ne sert plus)
 
@@ -1858,7 +1891,7 @@ namespace EVNEVIO
             // 
             resources.ApplyResources(this.nudPlay, "nudPlay");
             this.nudPlay.Maximum = new decimal(new int[] {
-            10000,
+            2147483647,
             0,
             0,
             0});

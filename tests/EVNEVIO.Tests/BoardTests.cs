@@ -192,8 +192,19 @@ namespace EVNEVIO.Tests
             Color colour = ((Bitmap)Ui.Get<PictureBox>(main, "webcamPictureBox").Image).GetPixel(arrow.X + arrow.Width / 2, arrow.Y + arrow.Height / 2);
             Assert.True(colour.R > 200 && colour.G < 80, colour.ToString());
 
+            // with the camera stopped, the overlay still follows the sensors
+            Config config = Ui.Get<Config>(main, "config");
+            Ui.Modal(() => config.ShowDialog(), () =>
+            {
+                Ui.Get<TabControl>(config, "tabControl").SelectedTab = Ui.Get<TabPage>(config, "tabVideo");
+                Ui.Get<Button>(config, "buttonCamera").PerformClick();
+                Ui.Get<Button>(config, "buttonCancel").PerformClick();
+            });
+            Wiggle(300);
             board.Sensors = "4g";
             Hold("rectDirAvance", 3000, "p 1 50");
+            colour = ((Bitmap)Ui.Get<PictureBox>(main, "webcamPictureBox").Image).GetPixel(arrow.X + arrow.Width / 2, arrow.Y + arrow.Height / 2);
+            Assert.True(colour.R < 80, colour.ToString());
         }
 
         [Fact]
@@ -202,6 +213,10 @@ namespace EVNEVIO.Tests
             Start(c => { });
             Button record = Ui.Get<Button>(main, "buttonRecord");
             Button play = Ui.Get<Button>(main, "buttonPlay");
+            // nothing recorded yet: Play does nothing and recording stays possible
+            play.PerformClick();
+            Assert.Equal("Play", play.Text);
+            Assert.True(record.Enabled);
             Hold("rectEllipseInt", 300);
             record.PerformClick();
             Hold("rectDirAvance", 3000, "p 1 50");
@@ -223,6 +238,22 @@ namespace EVNEVIO.Tests
             Assert.Equal("Play", play.Text);
             List<string> played = board.Commands;
             Assert.True(played.IndexOf("p 1 50") >= 0 && played.LastIndexOf("p 1 0") > played.IndexOf("p 1 50"), string.Join("|", played));
+        }
+
+        [Fact]
+        public void MoveOfMoreThanTenThousandOrdersIsPlayedBack()
+        {
+            Start(c => { });
+            List<string> move = new List<string> { "Move 1" };
+            for (int i = 0; i <= 10000; i++)
+                move.Add("0 0");
+            move.Add("end");
+            File.WriteAllLines(Path.Combine(Ui.Folder, "EVNEVIO_Move.txt"), move);
+            Button play = Ui.Get<Button>(main, "buttonPlay");
+            play.PerformClick();
+            Assert.Equal("Stop", play.Text);
+            Assert.Equal(10001, Ui.Get<NumericUpDown>(main, "nudPlay").Value);
+            play.PerformClick();
         }
 
         [Fact]

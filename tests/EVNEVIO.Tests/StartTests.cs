@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -55,6 +56,12 @@ namespace EVNEVIO.Tests
                 Ui.Get<Button>(config, "buttonCancel").PerformClick();
             });
             Assert.Equal(70, config.vitesse);
+
+            // the sensor settings cancelled before they were ever saved keep the options checked
+            ConfigSensor sensors = config.configSensor;
+            Ui.Modal(() => sensors.ShowDialog(), () => Ui.Get<Button>(sensors, "buttonCancel").PerformClick());
+            Assert.True(sensors.isStopAuto && sensors.isColEllipse && sensors.isShowObst && sensors.isShowYellow);
+            Assert.False(sensors.isShowObst2);
         }
 
         [Fact]
@@ -65,6 +72,11 @@ namespace EVNEVIO.Tests
             evnevio_webcam main = Ui.StartMain();
             Assert.True(Ui.Get<bool>(main, "cameraStart"));
             Assert.NotNull(Ui.Get<PictureBox>(main, "pictureBox1").Image);
+            // each frame drawn releases the one it replaces
+            PictureBox view = Ui.Get<PictureBox>(main, "webcamPictureBox");
+            Image frame = view.Image;
+            Assert.True(Ui.Until(() => view.Image != frame, 3000));
+            Assert.Throws<ArgumentException>(() => frame.Width);
 
             Config config = Ui.Get<Config>(main, "config");
             Button camera = Ui.Get<Button>(config, "buttonCamera");
