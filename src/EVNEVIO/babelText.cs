@@ -18,11 +18,11 @@ namespace EVNEVIO
         public readonly string[] speed =                { "Vitesse" , "Geschwindigkeit" , "Speed" , "Velocità"};
         public readonly string[] support =              { "Support" , "Unterstützung" , "Support" , "Supporto" };
         /// <summary>
-        /// The German, English and Italian entries start with a space and the French one does not.
-        /// The sentence reads as a fragment with no subject, so it is meant to be appended to other
-        /// text; keep the leading space when editing so the joined message stays spaced.
+        /// Every entry starts with a space. The sentence reads as a fragment with no subject, so it
+        /// is meant to be appended to other text; keep the leading space when editing so the
+        /// joined message stays spaced.
         /// </summary>
-        public readonly string[] cannotDownload =       { "n'arrive pas à télécharger l'exécutable." , " kann die ausfuhrbare Datei nicht herunterzuladen." , " does not manage to download the executable." , " non arriva a scaricare l'eseguibile." };
+        public readonly string[] cannotDownload =       { " n'arrive pas à télécharger l'exécutable." , " kann die ausfuhrbare Datei nicht herunterzuladen." , " does not manage to download the executable." , " non arriva a scaricare l'eseguibile." };
         public readonly string[] controlConnection =    { "Veuillez vérifier votre connexion internet." , "Überprüfen Sie bitte Ihren Internetanschluss." , "Please check your Internet connection.", "Verifichi prego la vostar connessione ad Internet." };
          /// <summary>
          /// This entry is indented one space more than its neighbours; the extra space has no

@@ -79,7 +79,7 @@ namespace EVNEVIO
                 HttpWebResponse hwr2 = (HttpWebResponse)hwr.GetResponse();
                 Stream stream_receive = hwr2.GetResponseStream();
                 StreamReader stream_read = new StreamReader(stream_receive, Encoding.GetEncoding(850));
-                newVersion = stream_read.ReadToEnd();
+                newVersion = stream_read.ReadToEnd().Trim(); // sans fin de ligne ni espaces autour
                 stream_read.Close();
                 stream_receive.Close();
                 hwr2.Close();
@@ -120,7 +120,7 @@ namespace EVNEVIO
         {
             try
             {
-                Process.Start(new ProcessStartInfo("http://downloads.example/soft/evnevio/setup.exe"));
+                Process.Start(new ProcessStartInfo(url));
             }
             catch
             {

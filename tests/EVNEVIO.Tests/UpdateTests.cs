@@ -60,6 +60,11 @@ namespace EVNEVIO.Tests
             Served("3.0");
             Assert.False(Check(update.updateType.manual, update.langue.francais));
             Assert.Equal(new[] { UpToDate }, Ui.Messages);
+
+            // a version file saved with an end of line
+            Served("3.0\r\n");
+            Assert.False(Check(update.updateType.manual, update.langue.francais));
+            Assert.Equal(new[] { UpToDate, UpToDate }, Ui.Messages);
         }
 
         [Fact]
