@@ -119,9 +119,9 @@ namespace JALTANIX.EVNEVIO
         /// </summary>
         private void Save()
         {
-            // IsChecked, IntegerUpDown.Value and DoubleUpDown.Value are all nullable. Each .Value
-            // or cast below throws when a button is indeterminate or a field is left empty, and
-            // then c.Save() is never reached.
+            // IsChecked, IntegerUpDown.Value and DoubleUpDown.Value are all nullable. A limit or
+            // sound field left empty keeps its stored value; IsChecked.Value throws when a button
+            // is indeterminate, and then c.Save() is never reached.
             ConfigSensors c = ConfigSensors.GetConfig();
 
             c.IsSensor1Enabled = btnSensor1Enabled.IsChecked.Value;
@@ -138,32 +138,32 @@ namespace JALTANIX.EVNEVIO
             c.IsSensor12Enabled = btnSensor12Enabled.IsChecked.Value;
 
             // Capteurs Orange
-            c.Sensor1OrangeLimit = iupSensor1OrangeLimit.Value.Value;
-            c.Sensor2OrangeLimit = iupSensor2OrangeLimit.Value.Value;
-            c.Sensor3OrangeLimit = iupSensor3OrangeLimit.Value.Value;
-            c.Sensor4OrangeLimit = iupSensor4OrangeLimit.Value.Value;
-            c.Sensor5OrangeLimit = iupSensor5OrangeLimit.Value.Value;
-            c.Sensor6OrangeLimit = iupSensor6OrangeLimit.Value.Value;
-            c.Sensor7OrangeLimit = iupSensor7OrangeLimit.Value.Value;
-            c.Sensor8OrangeLimit = iupSensor8OrangeLimit.Value.Value;
-            c.Sensor9OrangeLimit = iupSensor9OrangeLimit.Value.Value;
-            c.Sensor10OrangeLimit = iupSensor10OrangeLimit.Value.Value;
-            c.Sensor11OrangeLimit = iupSensor11OrangeLimit.Value.Value;
-            c.Sensor12OrangeLimit = iupSensor12OrangeLimit.Value.Value;
+            c.Sensor1OrangeLimit = iupSensor1OrangeLimit.Value ?? c.Sensor1OrangeLimit;
+            c.Sensor2OrangeLimit = iupSensor2OrangeLimit.Value ?? c.Sensor2OrangeLimit;
+            c.Sensor3OrangeLimit = iupSensor3OrangeLimit.Value ?? c.Sensor3OrangeLimit;
+            c.Sensor4OrangeLimit = iupSensor4OrangeLimit.Value ?? c.Sensor4OrangeLimit;
+            c.Sensor5OrangeLimit = iupSensor5OrangeLimit.Value ?? c.Sensor5OrangeLimit;
+            c.Sensor6OrangeLimit = iupSensor6OrangeLimit.Value ?? c.Sensor6OrangeLimit;
+            c.Sensor7OrangeLimit = iupSensor7OrangeLimit.Value ?? c.Sensor7OrangeLimit;
+            c.Sensor8OrangeLimit = iupSensor8OrangeLimit.Value ?? c.Sensor8OrangeLimit;
+            c.Sensor9OrangeLimit = iupSensor9OrangeLimit.Value ?? c.Sensor9OrangeLimit;
+            c.Sensor10OrangeLimit = iupSensor10OrangeLimit.Value ?? c.Sensor10OrangeLimit;
+            c.Sensor11OrangeLimit = iupSensor11OrangeLimit.Value ?? c.Sensor11OrangeLimit;
+            c.Sensor12OrangeLimit = iupSensor12OrangeLimit.Value ?? c.Sensor12OrangeLimit;
 
             // Capteurs Rouge
-            c.Sensor1RedLimit = iupSensor1RedLimit.Value.Value;
-            c.Sensor2RedLimit = iupSensor2RedLimit.Value.Value;
-            c.Sensor3RedLimit = iupSensor3RedLimit.Value.Value;
-            c.Sensor4RedLimit = iupSensor4RedLimit.Value.Value;
-            c.Sensor5RedLimit = iupSensor5RedLimit.Value.Value;
-            c.Sensor6RedLimit = iupSensor6RedLimit.Value.Value;
-            c.Sensor7RedLimit = iupSensor7RedLimit.Value.Value;
-            c.Sensor8RedLimit = iupSensor8RedLimit.Value.Value;
-            c.Sensor9RedLimit = iupSensor9RedLimit.Value.Value;
-            c.Sensor10RedLimit = iupSensor10RedLimit.Value.Value;
-            c.Sensor11RedLimit = iupSensor11RedLimit.Value.Value;
-            c.Sensor12RedLimit = iupSensor12RedLimit.Value.Value;
+            c.Sensor1RedLimit = iupSensor1RedLimit.Value ?? c.Sensor1RedLimit;
+            c.Sensor2RedLimit = iupSensor2RedLimit.Value ?? c.Sensor2RedLimit;
+            c.Sensor3RedLimit = iupSensor3RedLimit.Value ?? c.Sensor3RedLimit;
+            c.Sensor4RedLimit = iupSensor4RedLimit.Value ?? c.Sensor4RedLimit;
+            c.Sensor5RedLimit = iupSensor5RedLimit.Value ?? c.Sensor5RedLimit;
+            c.Sensor6RedLimit = iupSensor6RedLimit.Value ?? c.Sensor6RedLimit;
+            c.Sensor7RedLimit = iupSensor7RedLimit.Value ?? c.Sensor7RedLimit;
+            c.Sensor8RedLimit = iupSensor8RedLimit.Value ?? c.Sensor8RedLimit;
+            c.Sensor9RedLimit = iupSensor9RedLimit.Value ?? c.Sensor9RedLimit;
+            c.Sensor10RedLimit = iupSensor10RedLimit.Value ?? c.Sensor10RedLimit;
+            c.Sensor11RedLimit = iupSensor11RedLimit.Value ?? c.Sensor11RedLimit;
+            c.Sensor12RedLimit = iupSensor12RedLimit.Value ?? c.Sensor12RedLimit;
 
             c.AutoStop = cbxAutomaticStop.IsChecked.Value;
             c.ColoredEllipse = cbxColoredEllipse.IsChecked.Value;
@@ -174,7 +174,7 @@ namespace JALTANIX.EVNEVIO
             c.DisplayObstacles = cbxDisplayObstacles.IsChecked.Value;
             c.SoundWhenObstacle = cbxSoundWhenObstacle.IsChecked.Value;
             // The XAML bounds this field to 0–1 in steps of 0.1.
-            c.SoundForce = (double) dupSoundForce.Value;
+            c.SoundForce = dupSoundForce.Value ?? c.SoundForce;
 
             c.Save();
         }

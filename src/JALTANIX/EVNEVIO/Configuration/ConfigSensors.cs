@@ -719,12 +719,13 @@ namespace JALTANIX.EVNEVIO.Configuration
             if (configExists())
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(ConfigSensors));
-                FileStream fs = new FileStream(Constants.CONFIG_SENSORS_FILE, FileMode.Open);
-                // XmlSerializer writes and reads every public read-write property. Renaming one
-                // changes the file format, and values stored under the old name are then ignored.
-                ConfigSensors config = (ConfigSensors)serializer.Deserialize(fs);
-                SetConfig(config);
-                fs.Close();
+                using (FileStream fs = new FileStream(Constants.CONFIG_SENSORS_FILE, FileMode.Open))
+                {
+                    // XmlSerializer writes and reads every public read-write property. Renaming one
+                    // changes the file format, and values stored under the old name are then ignored.
+                    ConfigSensors config = (ConfigSensors)serializer.Deserialize(fs);
+                    SetConfig(config);
+                }
             }
         }
 

@@ -169,8 +169,9 @@ namespace JALTANIX.EVNEVIO.EVNEVIOBoard
             long tmp2 = (mousePositionY - (Constants.CURRENT_HEIGHT_IMAGE / 2)) * Constants.CURRENT_WIDTH_IMAGE / 2;
 
             // z is the offset length divided by the current speed, so dividing each offset by z
-            // gives a pair whose length is about the current speed.
-            int z = (int)(Math.Sqrt(tmp * tmp + tmp2 * tmp2) / Speed._CurrentSpeed);
+            // gives a pair whose length is about the current speed; near the centre, where the
+            // length is below the speed, z is 1 and the offsets are kept.
+            int z = Math.Max(1, (int)(Math.Sqrt(tmp * tmp + tmp2 * tmp2) / Speed._CurrentSpeed));
             // Integer halving then doubling rounds toward zero to an even value, e.g. 7 gives 6
             // and -7 gives -6.
             trucVisite.Avance = (int)(-tmp2 / z) / 2 * 2;

@@ -66,13 +66,14 @@ namespace JALTANIX.EVNEVIO.Windows
             {
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(_urlText);
                 request.Method = "GET";
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                Stream receiveStream = response.GetResponseStream();
-                StreamReader readStream = new StreamReader(receiveStream, Encoding.GetEncoding(850));
-                version = Double.Parse(readStream.ReadToEnd(), CultureInfo.InvariantCulture);
-                readStream.Close();
-                receiveStream.Close();
-                response.Close();
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                {
+                    Stream receiveStream = response.GetResponseStream();
+                    StreamReader readStream = new StreamReader(receiveStream, Encoding.GetEncoding(850));
+                    version = Double.Parse(readStream.ReadToEnd(), CultureInfo.InvariantCulture);
+                    readStream.Close();
+                    receiveStream.Close();
+                }
             }
             catch
             {
@@ -81,7 +82,7 @@ namespace JALTANIX.EVNEVIO.Windows
                     StringBuilder message = new StringBuilder();
                     message.Append(_appName).Append(_res.GetString("UpdateNotConnected"));
                     string messageChain = message.ToString();
-                    string title = _res.GetString("UpdateUpToDate");
+                    string title = _res.GetString("UpdateTitle");
                     MessageBox.Show(messageChain, title, MessageBoxButton.OK, MessageBoxImage.Hand);
                     return false;
                 }
@@ -94,7 +95,7 @@ namespace JALTANIX.EVNEVIO.Windows
 
                 StringBuilder messageSb = new StringBuilder();
                 messageSb.Append(_res.GetString("UpdateNewUpdateAvailable")).Append("\n");
-                messageSb.Append(_res.GetString("UpdateNewUpdateAvailable2")).Append(" ").Append(_appName).Append(" ").Append(version.ToString()).Append("\n");
+                messageSb.Append(_res.GetString("UpdateNewUpdateAvailable2")).Append(" ").Append(_appName).Append(" ").Append(versionS).Append("\n");
                 messageSb.Append(_res.GetString("UpdateActualVersion")).Append(" ").Append(_appName).Append(" ").Append(actualVersionS).Append("\n");
                 messageSb.Append(_res.GetString("UpdateDownload")).Append("\n");
 
@@ -130,7 +131,7 @@ namespace JALTANIX.EVNEVIO.Windows
         {
             try
             {
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://downloads.example/soft/evnevio/setup.exe"));
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(_urlSetup));
             }
             catch
             {

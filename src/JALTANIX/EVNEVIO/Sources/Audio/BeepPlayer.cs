@@ -86,9 +86,10 @@ namespace JALTANIX.EVNEVIO.Sources.Audio
         {
             _audioOutput.Stop();
             _wc.Position = 0;
-            _isSoundPlaying = false;
             _timer.Dispose();
             _timer = null;
+            // cleared last: a Play that sees it false must also see no timer, and start one
+            _isSoundPlaying = false;
         }
     }
 }

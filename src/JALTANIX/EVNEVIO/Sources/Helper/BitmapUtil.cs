@@ -47,8 +47,8 @@ namespace JALTANIX.EVNEVIO.Sources.Helper
         /// </summary>
         public static System.Windows.Media.Color GetPixel(BitmapSource bitmap, int x, int y)
         {
-            // Only upper bounds are tested; callers must pass non-negative coordinates.
-            if ((y < bitmap.Height) && (x < bitmap.Width))
+            // Only upper bounds are tested, in pixels; callers must pass non-negative coordinates.
+            if ((y < bitmap.PixelHeight) && (x < bitmap.PixelWidth))
             {
                 var crop = new CroppedBitmap(bitmap, new Int32Rect(x, y, 1, 1));
                 // The bitmap must use four bytes per pixel laid out B, G, R, A (such as Bgra32).
