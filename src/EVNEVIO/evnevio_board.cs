@@ -17,7 +17,7 @@ namespace EVNEVIO
         private SerialPort portCom;
         private String receiveString;
         private bool isConnected = false;
-        // written by the reading and timer threads, read by the waiting loops
+        // shared by the UI, reading and timer threads
         private volatile bool receiveReturn = true;
         private volatile bool elapseTime = false;
         private volatile bool blockMessage = false;
