@@ -39,8 +39,8 @@ namespace EVNEVIO
             string msg;
             // Chooses the warning by the thread's formatting culture; any language other than fr,
             // de or it gets English.
-            string twoL_Langue_team = Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName;
-            switch (twoL_Langue_team)
+            string twoLetterLanguage = Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName;
+            switch (twoLetterLanguage)
             {
                 case "fr":
                     msg = "EVNEVIO est déjà en cours d'exécution.";
