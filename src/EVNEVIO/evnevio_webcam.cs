@@ -26,15 +26,15 @@ namespace EVNEVIO
         private Point mousePos = new Point(0, 0); // Position de la souris
         private Point offset; // Endroit ou se trouve les coordonné 0,0 de la pictureBox
         private Rectangle rectDirAvance, rectDirRecule, rectDirDroite, rectDirGauche, rectQuit, rectSpeed, rectContacteur, rectEllipseInt, rectEllipseExt, rectFautRoul; // Zone de l'écran correspondant au command quit, au speed, à la rotation, aux command avant arrière...
-        private Rectangle[] rectSharp = new Rectangle[12]; // emplacement des carré rouge et jaune au milieu du fauteil
-        private Rectangle[] rectSharp2 = new Rectangle[12]; // autour du fauteil
+        private Rectangle[] rectSharp = new Rectangle[EVNEVIO_board.nbSharp]; // emplacement des carré rouge et jaune au milieu du fauteil
+        private Rectangle[] rectSharp2 = new Rectangle[EVNEVIO_board.nbSharp]; // autour du fauteil
         private string receiveString; // String réceptionné depuis la carte
         private int power = 50; // vitesse du fauteil
         private string version; // version du programme
         private readonly Arc[] arc = new Arc[8]; // ellipse coloré / 8 morceaux
         private EVNEVIO_board evnevioBoard; // objet de la carte
         private Image fleche, faut_trans; // flèche et carré rouge grisé
-        private int[] zone = new int[12]; // attribut une zone de l'ellipse aux 12 sharp
+        private int[] zone = new int[EVNEVIO_board.nbSharp]; // attribut une zone de l'ellipse aux 12 sharp
         private int[] sharpAvance = new int[3]; // indice des sharps devant
         private int[] sharpRecule = new int[3]; // indice des sharps derrière
         private int[] sharpDroite = new int[3]; // indice des sharps de droite
@@ -51,7 +51,7 @@ namespace EVNEVIO
         private bool isLoaded = false; // form chargé ?
         private bool aLeFocus = true; // EVNEVIO est il au premier plan ?
         private int opacity; // opacité des zones bloquées
-        private bool first_time = true; // sans caméra, l'overlay est à (re)dessiner
+        private bool redrawOverlay = true; // sans caméra, l'overlay est à (re)dessiner
         private IContainer components = null; // objet contenant tous les composants graphics de la fenêtre
         # endregion
 
@@ -664,7 +664,7 @@ namespace EVNEVIO
         private void evnevioBoard_NewDataReceived(object sender, EVNEVIO_boardEventArgs e)
         {
             this.receiveString = e.DataReceived;
-            first_time = true; // sans caméra, l'overlay est redessiné avec l'état des capteurs
+            redrawOverlay = true; // sans caméra, l'overlay est redessiné avec l'état des capteurs
         }
 
         #endregion
@@ -690,10 +690,10 @@ namespace EVNEVIO
             }
             else
             {
-                if (first_time)
+                if (redrawOverlay)
                 {
                     this.drawPictureBox(null); // envoi null pour afficher l'ellipse en noir sans image dessous
-                    first_time = false;
+                    redrawOverlay = false;
                 }
             }
 
@@ -942,7 +942,7 @@ namespace EVNEVIO
 
                 CaptureInfo.FrameRate = config.fps; // On fixe le FPS selon la configuration
                 CaptureInfo.FrameSize = new Size(config.resolution_X, config.resolution_Y); // La taille de l'image selon la configuration
-                CaptureInfo.PreviewWindow = (Control)pictureBox1; // pictureBox1 affiche ce que voit la webcam
+                CaptureInfo.PreviewWindow = pictureBox1; // pictureBox1 affiche ce que voit la webcam
 
                 // A chaque capture de l'image de la webcam, le picturebox1 source sera recopié dans le
                 // pictureBox ou image sera affichée et une fonction transformera l'image source comme on le
@@ -1236,8 +1236,8 @@ namespace EVNEVIO
             // More image color settings
             Color myColor;
             #region barre avance
-            GraphicsPath myEllipsePath2 = new GraphicsPath();
-            myEllipsePath2.AddRectangle(new Rectangle(Convert.ToInt32(this.Size.Width * 0.05), Convert.ToInt32(this.Size.Height * 0.05),
+            GraphicsPath barreAvancePath = new GraphicsPath();
+            barreAvancePath.AddRectangle(new Rectangle(Convert.ToInt32(this.Size.Width * 0.05), Convert.ToInt32(this.Size.Height * 0.05),
                 Convert.ToInt32(this.Size.Width * 0.9), config.NubHeightTB));
             if (config.isBarres && (
                 (evnevioBoard.sharpActif[sharpAvance[0]] && evnevioBoard.capteurState[sharpAvance[0]] == 'r'
@@ -1247,10 +1247,10 @@ namespace EVNEVIO
                 if (!IsApprentissageAvant())
                 {
                     Pen myPen = new Pen(Color.Black, 3);
-                    myGraphics.DrawPath(myPen, myEllipsePath2);
+                    myGraphics.DrawPath(myPen, barreAvancePath);
                     myColor = Color.FromArgb(opacity, Color.Red);
                     SolidBrush myBrush = new SolidBrush(myColor);
-                    myGraphics.FillPath(myBrush, myEllipsePath2);
+                    myGraphics.FillPath(myBrush, barreAvancePath);
                     myPen.Dispose(); myBrush.Dispose();
                 }
             }
@@ -1262,10 +1262,10 @@ namespace EVNEVIO
                 if (!IsApprentissageAvant())
                 {
                     Pen myPen = new Pen(Color.Black, 3);
-                    myGraphics.DrawPath(myPen, myEllipsePath2);
+                    myGraphics.DrawPath(myPen, barreAvancePath);
                     myColor = Color.FromArgb(opacity, Color.LightYellow);
                     SolidBrush myBrush = new SolidBrush(myColor);
-                    myGraphics.FillPath(myBrush, myEllipsePath2);
+                    myGraphics.FillPath(myBrush, barreAvancePath);
                     myPen.Dispose(); myBrush.Dispose();
                 }
             }
@@ -1276,21 +1276,21 @@ namespace EVNEVIO
                     if (!IsApprentissageAvant())
                     {
                         Pen myPen = new Pen(Color.Black, 3);
-                        myGraphics.DrawPath(myPen, myEllipsePath2);
+                        myGraphics.DrawPath(myPen, barreAvancePath);
 
                         myColor = Color.FromArgb(opacity, Color.LimeGreen);
                         SolidBrush myBrush = new SolidBrush(myColor);
-                        myGraphics.FillPath(myBrush, myEllipsePath2);
+                        myGraphics.FillPath(myBrush, barreAvancePath);
                         myPen.Dispose(); myBrush.Dispose();
                     }
                 }
             }
-            myEllipsePath2.Dispose();
+            barreAvancePath.Dispose();
             #endregion
 
             #region barre gauche
-            GraphicsPath myEllipsePath3 = new GraphicsPath();
-            myEllipsePath3.AddRectangle(new Rectangle(Convert.ToInt32(this.Size.Width * 0.05), Convert.ToInt32(this.Size.Height * 0.2),
+            GraphicsPath barreGauchePath = new GraphicsPath();
+            barreGauchePath.AddRectangle(new Rectangle(Convert.ToInt32(this.Size.Width * 0.05), Convert.ToInt32(this.Size.Height * 0.2),
                 config.NubHeightLR, Convert.ToInt32(this.Size.Height * 0.55)));
             if (config.isBarres && (
                 ((evnevioBoard.sharpActif[sharpGauche[0]] && evnevioBoard.capteurState[sharpGauche[0]] == 'r')
@@ -1300,10 +1300,10 @@ namespace EVNEVIO
                 if (!IsApprentissageGauche())
                 {
                     Pen myPen = new Pen(Color.Black, 3);
-                    myGraphics.DrawPath(myPen, myEllipsePath3);
+                    myGraphics.DrawPath(myPen, barreGauchePath);
                     myColor = Color.FromArgb(opacity, Color.Red);
                     SolidBrush myBrush = new SolidBrush(myColor);
-                    myGraphics.FillPath(myBrush, myEllipsePath3);
+                    myGraphics.FillPath(myBrush, barreGauchePath);
                     myPen.Dispose(); myBrush.Dispose();
                 }
             }
@@ -1315,10 +1315,10 @@ namespace EVNEVIO
                 if (!IsApprentissageGauche())
                 {
                     Pen myPen = new Pen(Color.Black, 3);
-                    myGraphics.DrawPath(myPen, myEllipsePath3);
+                    myGraphics.DrawPath(myPen, barreGauchePath);
                     myColor = Color.FromArgb(opacity, Color.LightYellow);
                     SolidBrush myBrush = new SolidBrush(myColor);
-                    myGraphics.FillPath(myBrush, myEllipsePath3);
+                    myGraphics.FillPath(myBrush, barreGauchePath);
                     myPen.Dispose(); myBrush.Dispose();
                 }
             }
@@ -1329,21 +1329,21 @@ namespace EVNEVIO
                     if (!IsApprentissageGauche())
                     {
                         Pen myPen = new Pen(Color.Black, 3);
-                        myGraphics.DrawPath(myPen, myEllipsePath3);
+                        myGraphics.DrawPath(myPen, barreGauchePath);
 
                         myColor = Color.FromArgb(opacity, Color.LimeGreen);
                         SolidBrush myBrush = new SolidBrush(myColor);
-                        myGraphics.FillPath(myBrush, myEllipsePath3);
+                        myGraphics.FillPath(myBrush, barreGauchePath);
                         myPen.Dispose(); myBrush.Dispose();
                     }
                 }
             }
-            myEllipsePath3.Dispose();
+            barreGauchePath.Dispose();
             #endregion
 
             #region barre recule
-            GraphicsPath myEllipsePath4 = new GraphicsPath();
-            myEllipsePath4.AddRectangle(new Rectangle(Convert.ToInt32(this.Size.Width * 0.05), Convert.ToInt32(this.Size.Height - this.Size.Height * 0.1 - config.NubHeightTB),
+            GraphicsPath barreReculePath = new GraphicsPath();
+            barreReculePath.AddRectangle(new Rectangle(Convert.ToInt32(this.Size.Width * 0.05), Convert.ToInt32(this.Size.Height - this.Size.Height * 0.1 - config.NubHeightTB),
                 Convert.ToInt32(this.Size.Width * 0.9), config.NubHeightTB));
             if (config.isBarres && (
                 (evnevioBoard.sharpActif[sharpRecule[0]] && evnevioBoard.capteurState[sharpRecule[0]] == 'r'
@@ -1353,10 +1353,10 @@ namespace EVNEVIO
                 if (!IsApprentissageArriere())
                 {
                     Pen myPen = new Pen(Color.Black, 3);
-                    myGraphics.DrawPath(myPen, myEllipsePath4);
+                    myGraphics.DrawPath(myPen, barreReculePath);
                     myColor = Color.FromArgb(opacity, Color.Red);
                     SolidBrush myBrush = new SolidBrush(myColor);
-                    myGraphics.FillPath(myBrush, myEllipsePath4);
+                    myGraphics.FillPath(myBrush, barreReculePath);
                     myPen.Dispose(); myBrush.Dispose();
                 }
             }
@@ -1368,10 +1368,10 @@ namespace EVNEVIO
                 if (!IsApprentissageArriere())
                 {
                     Pen myPen = new Pen(Color.Black, 3);
-                    myGraphics.DrawPath(myPen, myEllipsePath4);
+                    myGraphics.DrawPath(myPen, barreReculePath);
                     myColor = Color.FromArgb(opacity, Color.LightYellow);
                     SolidBrush myBrush = new SolidBrush(myColor);
-                    myGraphics.FillPath(myBrush, myEllipsePath4);
+                    myGraphics.FillPath(myBrush, barreReculePath);
                     myPen.Dispose(); myBrush.Dispose();
                 }
             }
@@ -1382,21 +1382,21 @@ namespace EVNEVIO
                     if (!IsApprentissageArriere())
                     {
                         Pen myPen = new Pen(Color.Black, 3);
-                        myGraphics.DrawPath(myPen, myEllipsePath4);
+                        myGraphics.DrawPath(myPen, barreReculePath);
 
                         myColor = Color.FromArgb(opacity, Color.LimeGreen);
                         SolidBrush myBrush = new SolidBrush(myColor);
-                        myGraphics.FillPath(myBrush, myEllipsePath4);
+                        myGraphics.FillPath(myBrush, barreReculePath);
                         myPen.Dispose(); myBrush.Dispose();
                     }
                 }
             }
-            myEllipsePath4.Dispose();
+            barreReculePath.Dispose();
             #endregion
 
             #region barre droite
-            GraphicsPath myEllipsePath5 = new GraphicsPath();
-            myEllipsePath5.AddRectangle(new Rectangle(Convert.ToInt32(this.Size.Width - this.Size.Width * 0.05 - config.NubHeightLR), Convert.ToInt32(this.Size.Height * 0.2),
+            GraphicsPath barreDroitePath = new GraphicsPath();
+            barreDroitePath.AddRectangle(new Rectangle(Convert.ToInt32(this.Size.Width - this.Size.Width * 0.05 - config.NubHeightLR), Convert.ToInt32(this.Size.Height * 0.2),
                 config.NubHeightLR, Convert.ToInt32(this.Size.Height * 0.55)));
             if (config.isBarres && (
                 (evnevioBoard.sharpActif[sharpDroite[0]] && evnevioBoard.capteurState[sharpDroite[0]] == 'r'
@@ -1406,10 +1406,10 @@ namespace EVNEVIO
                 if (!IsApprentissageDroite())
                 {
                     Pen myPen = new Pen(Color.Black, 3);
-                    myGraphics.DrawPath(myPen, myEllipsePath5);
+                    myGraphics.DrawPath(myPen, barreDroitePath);
                     myColor = Color.FromArgb(opacity, Color.Red);
                     SolidBrush myBrush = new SolidBrush(myColor);
-                    myGraphics.FillPath(myBrush, myEllipsePath5);
+                    myGraphics.FillPath(myBrush, barreDroitePath);
                     myPen.Dispose(); myBrush.Dispose();
                 }
             }
@@ -1421,10 +1421,10 @@ namespace EVNEVIO
                 if (!this.IsApprentissageDroite())
                 {
                     Pen myPen = new Pen(Color.Black, 3);
-                    myGraphics.DrawPath(myPen, myEllipsePath5);
+                    myGraphics.DrawPath(myPen, barreDroitePath);
                     myColor = Color.FromArgb(opacity, Color.LightYellow);
                     SolidBrush myBrush = new SolidBrush(myColor);
-                    myGraphics.FillPath(myBrush, myEllipsePath5);
+                    myGraphics.FillPath(myBrush, barreDroitePath);
                     myPen.Dispose(); myBrush.Dispose();
                 }
             }
@@ -1435,16 +1435,16 @@ namespace EVNEVIO
                     if (!IsApprentissageDroite())
                     {
                         Pen myPen = new Pen(Color.Black, 3);
-                        myGraphics.DrawPath(myPen, myEllipsePath5);
+                        myGraphics.DrawPath(myPen, barreDroitePath);
 
                         myColor = Color.FromArgb(opacity, Color.LimeGreen);
                         SolidBrush myBrush = new SolidBrush(myColor);
-                        myGraphics.FillPath(myBrush, myEllipsePath5);
+                        myGraphics.FillPath(myBrush, barreDroitePath);
                         myPen.Dispose(); myBrush.Dispose();
                     }
                 }
             }
-            myEllipsePath5.Dispose();
+            barreDroitePath.Dispose();
             #endregion
 
             #region sharps
@@ -1454,7 +1454,7 @@ namespace EVNEVIO
                 ellipsSec[i] = 'g';
 
             // parcourir desk les sharps
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < EVNEVIO_board.nbSharp; i++)
             {
                 if (evnevioBoard.sharpActif[i])
                 {
@@ -1704,11 +1704,8 @@ namespace EVNEVIO
                 srRecMove.ReadLine();
                 for (i = 0; i < recMovement.Length; i++)
                 {
-                    string mouvements;
-
                     temp = srRecMove.ReadLine();
-                    mouvements = temp;
-                    string[] mvtTemp = mouvements.Split(' ');
+                    string[] mvtTemp = temp.Split(' ');
                     recMovement[i].Avance = Convert.ToInt32(mvtTemp[0]);
                     recMovement[i].Tourne = Convert.ToInt32(mvtTemp[1]);
                 }
@@ -1727,7 +1724,7 @@ namespace EVNEVIO
             }
         }
 
-        private void cToolStripMenuItem_Click(object sender, EventArgs e)
+        private void updateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             update upd = new update(
                 "http://updates.example/soft/evnevio",
@@ -1934,7 +1931,7 @@ namespace EVNEVIO
             // 
             this.updateToolStripMenuItem.Name = "updateToolStripMenuItem";
             resources.ApplyResources(this.updateToolStripMenuItem, "updateToolStripMenuItem");
-            this.updateToolStripMenuItem.Click += new System.EventHandler(this.cToolStripMenuItem_Click);
+            this.updateToolStripMenuItem.Click += new System.EventHandler(this.updateToolStripMenuItem_Click);
             // 
             // toolStripMenuItem1
             // 
