@@ -22,7 +22,7 @@ namespace EVNEVIO
         private volatile bool elapseTime = false;
         private volatile bool blockMessage = false;
 
-        private String receiveString2 = "";
+        private String receiveBuffer = "";
         /// <summary>
         /// Pending commands, packed from index 0; a null marks the end of the queue.
         /// </summary>
@@ -132,7 +132,7 @@ namespace EVNEVIO
 
         public void setNotRespondingTimerInterval(int interval) 
         {
-            myTimer.Interval = (double)interval;
+            myTimer.Interval = interval;
             if (isConnected)
                 serialPortSendLine("t " + (interval + 200));
         }
@@ -312,7 +312,7 @@ namespace EVNEVIO
             {
                 if (portCom.IsOpen)
                 {
-                    // Collects characters until '\n'; a partial line stays in receiveString2
+                    // Collects characters until '\n'; a partial line stays in receiveBuffer
                     // across events.
                     while (portCom.BytesToRead > 0)
                     {
@@ -320,12 +320,12 @@ namespace EVNEVIO
                         if (receiveChar == '\n')
                         {
                             // Notification que le port a reçu des données => réveille le thread principal
-                            receiveString = receiveString2;
-                            receiveString2 = "";
+                            receiveString = receiveBuffer;
+                            receiveBuffer = "";
                             throwEventNewDataReceived(receiveString);
                         }
                         else
-                            receiveString2 += receiveChar;
+                            receiveBuffer += receiveChar;
                     }
                 }
                 else
@@ -416,50 +416,50 @@ namespace EVNEVIO
         /// </summary>
         private bool isObstacle(Direction dir)
         {
-            int senAvant = 3;
-            int senRecul = 5;
-            int senDroit = 9;
+            int sharpIndex1 = 3;
+            int sharpIndex2 = 5;
+            int sharpIndex3 = 9;
             switch (dir)
             {
                 case Direction.avance:
-                    senAvant = 3;
-                    senRecul = 5;
-                    senDroit = 9;
+                    sharpIndex1 = 3;
+                    sharpIndex2 = 5;
+                    sharpIndex3 = 9;
                     break;
                 case Direction.recule:
-                    senAvant = 0;
-                    senRecul = 6;
-                    senDroit = 10;
+                    sharpIndex1 = 0;
+                    sharpIndex2 = 6;
+                    sharpIndex3 = 10;
                     break;
                 case Direction.droite:
-                    senAvant = 1;
-                    senRecul = 8;
+                    sharpIndex1 = 1;
+                    sharpIndex2 = 8;
                     switch (typMot)
                     {
                         case ConfigSensor.TypeMotorisation.Avant:
-                            senDroit = 4;
+                            sharpIndex3 = 4;
                             break;
                         case ConfigSensor.TypeMotorisation.Milieu:
-                            senDroit = 1;
+                            sharpIndex3 = 1;
                             break;
                         case ConfigSensor.TypeMotorisation.Arriere:
-                            senDroit = 11;
+                            sharpIndex3 = 11;
                             break;
                     }
                     break;
                 case Direction.gauche:
-                    senAvant = 2;
-                    senRecul = 7;
+                    sharpIndex1 = 2;
+                    sharpIndex2 = 7;
                     switch (typMot)
                     {
                         case ConfigSensor.TypeMotorisation.Avant:
-                            senDroit = 11;
+                            sharpIndex3 = 11;
                             break;
                         case ConfigSensor.TypeMotorisation.Milieu:
-                            senDroit = 2;
+                            sharpIndex3 = 2;
                             break;
                         case ConfigSensor.TypeMotorisation.Arriere:
-                            senDroit = 4;
+                            sharpIndex3 = 4;
                             break;
                     }
                     break;
@@ -467,9 +467,9 @@ namespace EVNEVIO
 
             // Only active sensors count, and only the 'r' state means an obstacle. Any motion
             // already running is stopped before returning true.
-            if ((sharpActif[senAvant] && (capteurState[senAvant] == 'r')) ||
-                (sharpActif[senRecul] && (capteurState[senRecul] == 'r')) ||
-                (sharpActif[senDroit] && (capteurState[senDroit] == 'r')))
+            if ((sharpActif[sharpIndex1] && (capteurState[sharpIndex1] == 'r')) ||
+                (sharpActif[sharpIndex2] && (capteurState[sharpIndex2] == 'r')) ||
+                (sharpActif[sharpIndex3] && (capteurState[sharpIndex3] == 'r')))
             {
                 if (actualPotValue.Tourne != 0)
                 {
