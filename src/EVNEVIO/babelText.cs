@@ -119,7 +119,7 @@ namespace EVNEVIO
         public readonly string[] evnevioBoardNotdetected =  {"La EVNEVIO board n'est pas détectée !", "La EVNEVIO board n'est pas détectée !", "La EVNEVIO board n'est pas détectée !", "La EVNEVIO board n'est pas détectée !"};
         public readonly string[] portComNotdetected =   {"Aucun port Com n'a été détecté !", "Aucun port Com n'a été détecté !", "Aucun port Com n'a été détecté !", "Aucun port Com n'a été détecté !"};
         public readonly string[] cameraNotdetected =    {"Aucune caméra n'a été détectée !", "Aucune caméra n'a été détectée !", "Aucune caméra n'a été détectée !", "Aucune caméra n'a été détectée !"};
-        public readonly string[] evnevioBoradNotRespond =   { "La EVNEVIO board ne répond pas !", "La EVNEVIO board ne répond pas !", "La EVNEVIO board ne répond pas !", "La EVNEVIO board ne répond pas !" };
+        public readonly string[] evnevioBoardNotRespond =   { "La EVNEVIO board ne répond pas !", "La EVNEVIO board ne répond pas !", "La EVNEVIO board ne répond pas !", "La EVNEVIO board ne répond pas !" };
         /// <summary>
         /// Reads as a caption word rather than a sentence, so it can serve as a title over the
         /// messages above.

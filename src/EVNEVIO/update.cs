@@ -29,7 +29,7 @@ namespace EVNEVIO
                                                  , "Aktuelle Version : "
                                                    , "Current version : "
                                                        , "Versione attuale : " };
-        readonly string[] txtDownlaod =      { "Voulez-vous la télécharger?"
+        readonly string[] txtDownload =      { "Voulez-vous la télécharger?"
                                                  , "Möchten Sie es herunterladen?"
                                                    , "Do you want to download it?"
                                                        , "Desidera scaricarla ?" };
@@ -74,15 +74,15 @@ namespace EVNEVIO
             //lecture sur le serveur d'une nouvelle version
             try
             {
-                HttpWebRequest hwr = (HttpWebRequest)HttpWebRequest.Create(urlText);
-                hwr.Method = "GET";
-                HttpWebResponse hwr2 = (HttpWebResponse)hwr.GetResponse();
-                Stream stream_receive = hwr2.GetResponseStream();
+                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(urlText);
+                request.Method = "GET";
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                Stream stream_receive = response.GetResponseStream();
                 StreamReader stream_read = new StreamReader(stream_receive, Encoding.GetEncoding(850));
                 newVersion = stream_read.ReadToEnd().Trim(); // sans fin de ligne ni espaces autour
                 stream_read.Close();
                 stream_receive.Close();
-                hwr2.Close();
+                response.Close();
             }
             catch
             {
@@ -101,7 +101,7 @@ namespace EVNEVIO
                 string text = txtNewUpdateDispo[(int)(lan)];
                 text += txtNewUpdateDispo2[(int)(lan)] + appName + " " + newVersion + "\n";
                 text += txtActualVersion[(int)(lan)] + appName + " " + actualVersion + "\n";
-                text += txtDownlaod[(int)(lan)];
+                text += txtDownload[(int)(lan)];
                 DialogResult result = MessageBox.Show(text, txtUpdate[(int)(lan)], MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (result == DialogResult.Yes)
                     return getUpdate(urlSetup, lan);
