@@ -54,12 +54,12 @@ namespace EVNEVIO
         /// edits, and these fields are what Cancel restores and what the file receives. They start
         /// as the designer checks the boxes.
         /// </summary>
-        bool comboStopAuto = true;
-        bool comboShowObst = true;
-        bool comboColEllipse = true;
-        bool comboShowYellow = true;
-        bool comboShowObst2 = false;
-        int cmbxMot = 0;
+        bool savedStopAuto = true;
+        bool savedShowObst = true;
+        bool savedColEllipse = true;
+        bool savedShowYellow = true;
+        bool savedShowObst2 = false;
+        int savedMot = 0;
 
         private ResourceManager rm;
         #endregion
@@ -105,9 +105,9 @@ namespace EVNEVIO
         {
             // Sensors start disabled. The thresholds are taken from the designer values (700
             // orange, 1500 red) so that Cancel before any load restores those defaults.
-            sensorsState.isActif = new bool[12];
-            sensorsState.limitOrange = new int[12];
-            sensorsState.limitRed = new int[12];
+            sensorsState.isActif = new bool[EVNEVIO_board.nbSharp];
+            sensorsState.limitOrange = new int[EVNEVIO_board.nbSharp];
+            sensorsState.limitRed = new int[EVNEVIO_board.nbSharp];
             for (int i = 0; i < sensorsState.isActif.Length; i++)
                 sensorsState.isActif[i] = false;
 
@@ -145,12 +145,12 @@ namespace EVNEVIO
             // The fields below become the new reference state that Cancel restores, so they must
             // be copied from the controls before the file is written.
             this.Close();
-            comboStopAuto = cbxStopAuto.Checked;
-            comboColEllipse = cbxColEllipse.Checked;
-            comboShowObst = cbxShowObst.Checked;
-            comboShowObst2 = cbxShowObst2.Checked;
-            comboShowYellow = cbxShowYellow.Checked;
-            cmbxMot = combxMotorisation.SelectedIndex;
+            savedStopAuto = cbxStopAuto.Checked;
+            savedColEllipse = cbxColEllipse.Checked;
+            savedShowObst = cbxShowObst.Checked;
+            savedShowObst2 = cbxShowObst2.Checked;
+            savedShowYellow = cbxShowYellow.Checked;
+            savedMot = combxMotorisation.SelectedIndex;
             sensorsState.isActif[0] = cbxS1.Checked;
             sensorsState.isActif[1] = cbxS2.Checked;
             sensorsState.isActif[2] = cbxS3.Checked;
@@ -217,14 +217,14 @@ namespace EVNEVIO
 
         private void copieSensorsStateToNUD()
         {
-            cbxStopAuto.Checked = comboStopAuto;
-            cbxColEllipse.Checked = comboColEllipse;
-            cbxShowObst.Checked = comboShowObst;
-            cbxShowObst2.Checked = comboShowObst2;
-            cbxShowYellow.Checked = comboShowYellow;
+            cbxStopAuto.Checked = savedStopAuto;
+            cbxColEllipse.Checked = savedColEllipse;
+            cbxShowObst.Checked = savedShowObst;
+            cbxShowObst2.Checked = savedShowObst2;
+            cbxShowYellow.Checked = savedShowYellow;
             // Setting SelectedIndex raises SelectedIndexChanged, which also swaps the wheel-layout
             // picture.
-            combxMotorisation.SelectedIndex = cmbxMot;
+            combxMotorisation.SelectedIndex = savedMot;
 
             cbxS1.Checked = sensorsState.isActif[0];
             cbxS2.Checked = sensorsState.isActif[1];
@@ -274,32 +274,32 @@ namespace EVNEVIO
             // configuration.
             StreamWriter strW = new StreamWriter(Path.Combine(pathFolder, configFile));
             strW.WriteLine("EVNEVIO Config Sensor");
-            if (comboStopAuto)
+            if (savedStopAuto)
                 strW.WriteLine(1);
             else
                 strW.WriteLine(0);
-            if (comboColEllipse)
+            if (savedColEllipse)
                 strW.WriteLine(1);
             else
                 strW.WriteLine(0);
-            if (comboShowObst)
+            if (savedShowObst)
                 strW.WriteLine(1);
             else
                 strW.WriteLine(0);
-            if (comboShowObst2)
+            if (savedShowObst2)
                 strW.WriteLine(1);
             else
                 strW.WriteLine(0);
-            if (comboShowYellow)
+            if (savedShowYellow)
                 strW.WriteLine(1);
             else
                 strW.WriteLine(0);
 
-            strW.WriteLine(cmbxMot.ToString());
+            strW.WriteLine(savedMot.ToString());
 
             // All 12 sensors are always written, so a file saved here always holds every sensor
             // line before "end".
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < EVNEVIO_board.nbSharp; i++)
             {
                 string txt = "";
                 txt += (i + 1) + " ";
@@ -333,28 +333,28 @@ namespace EVNEVIO
                 // as true only when its line is exactly "1"; anything else, including a missing
                 // line, gives false.
                 if (strR.ReadLine() == "1")
-                    comboStopAuto = true;
+                    savedStopAuto = true;
                 else
-                    comboStopAuto = false;
+                    savedStopAuto = false;
                 if (strR.ReadLine() == "1")
-                    comboColEllipse = true;
+                    savedColEllipse = true;
                 else
-                    comboColEllipse = false;
+                    savedColEllipse = false;
                 if (strR.ReadLine() == "1")
-                    comboShowObst = true;
+                    savedShowObst = true;
                 else
-                    comboShowObst = false;
+                    savedShowObst = false;
                 if (strR.ReadLine() == "1")
-                    comboShowObst2 = true;
+                    savedShowObst2 = true;
                 else
-                    comboShowObst2 = false;
+                    savedShowObst2 = false;
                 if (strR.ReadLine() == "1")
-                    comboShowYellow = true;
+                    savedShowYellow = true;
                 else
-                    comboShowYellow = false;
+                    savedShowYellow = false;
                 // Convert.ToInt32 returns 0 for a missing (null) line, which selects the first
                 // layout. Non-numeric text throws out of this method.
-                cmbxMot = Convert.ToInt32(strR.ReadLine());
+                savedMot = Convert.ToInt32(strR.ReadLine());
                 line = strR.ReadLine();
                 // The loop runs until it meets "end" or the end of the file, so sensor lines may
                 // come in any order. A repeated sensor number overwrites the earlier one, and a
@@ -380,7 +380,7 @@ namespace EVNEVIO
                     // Sensor numbers in the file start at 1, while the arrays start at 0, so "12"
                     // maps to index 11.
                     numSensor--;
-                    if (numSensor >= 12 || numSensor < 0)
+                    if (numSensor >= EVNEVIO_board.nbSharp || numSensor < 0)
                     {
                         strR.Close();
                         copieSensorsStateToNUD();
@@ -641,20 +641,18 @@ namespace EVNEVIO
         /// </summary>
         private void cbxShowYellow_CheckedChanged(object sender, EventArgs e)
         {
-            bool TF = false;
-            if (cbxShowYellow.Checked) TF = true;
-            nudSO1.Enabled = TF;
-            nudSO2.Enabled = TF;
-            nudSO3.Enabled = TF;
-            nudSO4.Enabled = TF;
-            nudSO5.Enabled = TF;
-            nudSO6.Enabled = TF;
-            nudSO7.Enabled = TF;
-            nudSO8.Enabled = TF;
-            nudSO9.Enabled = TF;
-            nudSO10.Enabled = TF;
-            nudSO11.Enabled = TF;
-            nudSO12.Enabled = TF;
+            nudSO1.Enabled = cbxShowYellow.Checked;
+            nudSO2.Enabled = cbxShowYellow.Checked;
+            nudSO3.Enabled = cbxShowYellow.Checked;
+            nudSO4.Enabled = cbxShowYellow.Checked;
+            nudSO5.Enabled = cbxShowYellow.Checked;
+            nudSO6.Enabled = cbxShowYellow.Checked;
+            nudSO7.Enabled = cbxShowYellow.Checked;
+            nudSO8.Enabled = cbxShowYellow.Checked;
+            nudSO9.Enabled = cbxShowYellow.Checked;
+            nudSO10.Enabled = cbxShowYellow.Checked;
+            nudSO11.Enabled = cbxShowYellow.Checked;
+            nudSO12.Enabled = cbxShowYellow.Checked;
         }
         #endregion
 
