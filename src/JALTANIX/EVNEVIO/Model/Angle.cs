@@ -8,10 +8,9 @@ namespace JALTANIX.EVNEVIO.Model
         private int _degrees;
         private double _rad;
         /// <summary>
-        /// Despite the name, this holds degrees per radian (about 57.2958), so dividing by it
-        /// converts degrees to radians.
+        /// Degrees per radian (about 57.2958): dividing by it converts degrees to radians.
         /// </summary>
-        private static double _GradToRad = 180/Math.PI;
+        private static double _DegreesPerRadian = 180/Math.PI;
 
         public double Radians
         {
@@ -27,7 +26,7 @@ namespace JALTANIX.EVNEVIO.Model
         {
             _degrees = degrees;
             // Example: 90 degrees gives 90 / 57.2958, about 1.5708 radians.
-            _rad = (double) degrees * 1/_GradToRad;
+            _rad = degrees / _DegreesPerRadian;
         }
 
     }
