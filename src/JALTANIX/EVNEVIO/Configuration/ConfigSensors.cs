@@ -822,51 +822,51 @@ namespace JALTANIX.EVNEVIO.Configuration
         }
 
         /// <summary>
-        /// Returns the same limits converted by Sensors.CentimetersToMiniVolts, in the same sensor
+        /// Returns the same limits converted by Sensors.CentimetersToMilliVolts, in the same sensor
         /// order.
         /// </summary>
-        public int[] GetSensorsOrangeLimitMiniVolts()
+        public int[] GetSensorsOrangeLimitMilliVolts()
         {
 
             int[] valueLimits = new int[12];
 
-            valueLimits[0] = Sensors.CentimetersToMiniVolts(_sensor1OrangeLimit);
-            valueLimits[1] = Sensors.CentimetersToMiniVolts(_sensor2OrangeLimit);
-            valueLimits[2] = Sensors.CentimetersToMiniVolts(_sensor3OrangeLimit);
-            valueLimits[3] = Sensors.CentimetersToMiniVolts(_sensor4OrangeLimit);
-            valueLimits[4] = Sensors.CentimetersToMiniVolts(_sensor5OrangeLimit);
-            valueLimits[5] = Sensors.CentimetersToMiniVolts(_sensor6OrangeLimit);
-            valueLimits[6] = Sensors.CentimetersToMiniVolts(_sensor7OrangeLimit);
-            valueLimits[7] = Sensors.CentimetersToMiniVolts(_sensor8OrangeLimit);
-            valueLimits[8] = Sensors.CentimetersToMiniVolts(_sensor9OrangeLimit);
-            valueLimits[9] = Sensors.CentimetersToMiniVolts(_sensor10OrangeLimit);
-            valueLimits[10] = Sensors.CentimetersToMiniVolts(_sensor11OrangeLimit);
-            valueLimits[11] = Sensors.CentimetersToMiniVolts(_sensor12OrangeLimit);
+            valueLimits[0] = Sensors.CentimetersToMilliVolts(_sensor1OrangeLimit);
+            valueLimits[1] = Sensors.CentimetersToMilliVolts(_sensor2OrangeLimit);
+            valueLimits[2] = Sensors.CentimetersToMilliVolts(_sensor3OrangeLimit);
+            valueLimits[3] = Sensors.CentimetersToMilliVolts(_sensor4OrangeLimit);
+            valueLimits[4] = Sensors.CentimetersToMilliVolts(_sensor5OrangeLimit);
+            valueLimits[5] = Sensors.CentimetersToMilliVolts(_sensor6OrangeLimit);
+            valueLimits[6] = Sensors.CentimetersToMilliVolts(_sensor7OrangeLimit);
+            valueLimits[7] = Sensors.CentimetersToMilliVolts(_sensor8OrangeLimit);
+            valueLimits[8] = Sensors.CentimetersToMilliVolts(_sensor9OrangeLimit);
+            valueLimits[9] = Sensors.CentimetersToMilliVolts(_sensor10OrangeLimit);
+            valueLimits[10] = Sensors.CentimetersToMilliVolts(_sensor11OrangeLimit);
+            valueLimits[11] = Sensors.CentimetersToMilliVolts(_sensor12OrangeLimit);
 
             return valueLimits;
         }
 
         /// <summary>
-        /// Returns the same limits converted by Sensors.CentimetersToMiniVolts, in the same sensor
+        /// Returns the same limits converted by Sensors.CentimetersToMilliVolts, in the same sensor
         /// order.
         /// </summary>
-        public int[] GetSensorsRedLimitMiniVolts()
+        public int[] GetSensorsRedLimitMilliVolts()
         {
 
             int[] valueLimits = new int[12];
 
-            valueLimits[0] = Sensors.CentimetersToMiniVolts(_sensor1RedLimit);
-            valueLimits[1] = Sensors.CentimetersToMiniVolts(_sensor2RedLimit);
-            valueLimits[2] = Sensors.CentimetersToMiniVolts(_sensor3RedLimit);
-            valueLimits[3] = Sensors.CentimetersToMiniVolts(_sensor4RedLimit);
-            valueLimits[4] = Sensors.CentimetersToMiniVolts(_sensor5RedLimit);
-            valueLimits[5] = Sensors.CentimetersToMiniVolts(_sensor6RedLimit);
-            valueLimits[6] = Sensors.CentimetersToMiniVolts(_sensor7RedLimit);
-            valueLimits[7] = Sensors.CentimetersToMiniVolts(_sensor8RedLimit);
-            valueLimits[8] = Sensors.CentimetersToMiniVolts(_sensor9RedLimit);
-            valueLimits[9] = Sensors.CentimetersToMiniVolts(_sensor10RedLimit);
-            valueLimits[10] = Sensors.CentimetersToMiniVolts(_sensor11RedLimit);
-            valueLimits[11] = Sensors.CentimetersToMiniVolts(_sensor12RedLimit);
+            valueLimits[0] = Sensors.CentimetersToMilliVolts(_sensor1RedLimit);
+            valueLimits[1] = Sensors.CentimetersToMilliVolts(_sensor2RedLimit);
+            valueLimits[2] = Sensors.CentimetersToMilliVolts(_sensor3RedLimit);
+            valueLimits[3] = Sensors.CentimetersToMilliVolts(_sensor4RedLimit);
+            valueLimits[4] = Sensors.CentimetersToMilliVolts(_sensor5RedLimit);
+            valueLimits[5] = Sensors.CentimetersToMilliVolts(_sensor6RedLimit);
+            valueLimits[6] = Sensors.CentimetersToMilliVolts(_sensor7RedLimit);
+            valueLimits[7] = Sensors.CentimetersToMilliVolts(_sensor8RedLimit);
+            valueLimits[8] = Sensors.CentimetersToMilliVolts(_sensor9RedLimit);
+            valueLimits[9] = Sensors.CentimetersToMilliVolts(_sensor10RedLimit);
+            valueLimits[10] = Sensors.CentimetersToMilliVolts(_sensor11RedLimit);
+            valueLimits[11] = Sensors.CentimetersToMilliVolts(_sensor12RedLimit);
 
 
             return valueLimits;

@@ -198,8 +198,8 @@ namespace JALTANIX.EVNEVIO.EVNEVIOBoard
             _logger.LogInfoMessage("Sensors configuration");
             _evneVioBoard.LoadConfigSensor(
                 _configSensors.GetActivSensors(),
-                _configSensors.GetSensorsOrangeLimitMiniVolts(),
-                _configSensors.GetSensorsRedLimitMiniVolts(),
+                _configSensors.GetSensorsOrangeLimitMilliVolts(),
+                _configSensors.GetSensorsRedLimitMilliVolts(),
                 _configSensors.AutoStop,
                 (int)_configSensors.TypeMotorisation);
         }

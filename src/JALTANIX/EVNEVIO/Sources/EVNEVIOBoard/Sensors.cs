@@ -39,11 +39,11 @@ namespace JALTANIX.EVNEVIO.Sources.EVNEVIOBoard
 
         #region methods
         /// <summary>
-        /// convert miniVolts to centimeters equivalent
+        /// convert milliVolts to centimeters equivalent
         /// </summary>
-        /// <param name="mv">miniVolts</param>
+        /// <param name="mv">milliVolts</param>
         /// <returns>the distance</returns>
-        public static int MiniVoltsToCentimeters(int mv)
+        public static int MilliVoltsToCentimeters(int mv)
         {
             // Inverse linear fit: cm = 1 / (0.00005 * mv - 0.0106). Example: 400 mV gives 1 /
             // 0.0094, about 106 cm. At 212 mV the divisor is zero; Convert.ToInt32 throws
@@ -52,10 +52,10 @@ namespace JALTANIX.EVNEVIO.Sources.EVNEVIOBoard
             return Convert.ToInt32(1 / i);
         }
         /// <summary>
-        /// convert centimeters to miniVolts equivalent
+        /// convert centimeters to milliVolts equivalent
         /// </summary>
         /// <param name="cm">centimeters</param>
-        public static int CentimetersToMiniVolts(int cm)
+        public static int CentimetersToMilliVolts(int cm)
         {
             // This is a separate fit, mv = 20215 / cm + 221.07, not an exact inverse of the method
             // above. Example: 100 cm gives 423 mV. cm = 0 yields infinity and Convert throws.
