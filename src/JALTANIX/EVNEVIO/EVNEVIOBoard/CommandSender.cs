@@ -160,23 +160,23 @@ namespace JALTANIX.EVNEVIO.EVNEVIOBoard
 
         private Potentiometer getPotValue(int mousePositionX, int mousePositionY)
         {
-            var trucVisite = new Potentiometer();
+            var pot = new Potentiometer();
 
             // Offsets from the image centre, each scaled by half of the other dimension; Y grows
             // downward on screen, so the Y term is negated below to make a pointer above the
             // centre drive forward.
-            long tmp = (mousePositionX - (Constants.CURRENT_WIDTH_IMAGE / 2)) * Constants.CURRENT_HEIGHT_IMAGE / 2;
-            long tmp2 = (mousePositionY - (Constants.CURRENT_HEIGHT_IMAGE / 2)) * Constants.CURRENT_WIDTH_IMAGE / 2;
+            long vitTourne = (mousePositionX - (Constants.CURRENT_WIDTH_IMAGE / 2)) * Constants.CURRENT_HEIGHT_IMAGE / 2;
+            long vitAvance = (mousePositionY - (Constants.CURRENT_HEIGHT_IMAGE / 2)) * Constants.CURRENT_WIDTH_IMAGE / 2;
 
             // z is the offset length divided by the current speed, so dividing each offset by z
             // gives a pair whose length is about the current speed; near the centre, where the
             // length is below the speed, z is 1 and the offsets are kept.
-            int z = Math.Max(1, (int)(Math.Sqrt(tmp * tmp + tmp2 * tmp2) / Speed._CurrentSpeed));
+            int z = Math.Max(1, (int)(Math.Sqrt(vitTourne * vitTourne + vitAvance * vitAvance) / Speed._CurrentSpeed));
             // Integer halving then doubling rounds toward zero to an even value, e.g. 7 gives 6
             // and -7 gives -6.
-            trucVisite.Avance = (int)(-tmp2 / z) / 2 * 2;
-            trucVisite.Tourne = (int)(tmp / z) / 2 * 2;
-            return trucVisite;
+            pot.Avance = (int)(-vitAvance / z) / 2 * 2;
+            pot.Tourne = (int)(vitTourne / z) / 2 * 2;
+            return pot;
         }
 
 
@@ -219,7 +219,7 @@ namespace JALTANIX.EVNEVIO.EVNEVIOBoard
         /// over green; anything else counts as green. The last odd slot wraps to slot 0, closing
         /// the ring. Works in place and returns the same array.
         /// </summary>
-        private char[] ComputateBetweenColors(char[] states)
+        private char[] ComputeBetweenColors(char[] states)
         {
             for (int iter = 1; iter < states.Length; iter = iter + 2)
             {
@@ -269,7 +269,7 @@ namespace JALTANIX.EVNEVIO.EVNEVIOBoard
             states[4] = ComputeState(_evneVioBoard.SharpGauche);
             states[6] = ComputeState(_evneVioBoard.SharpAvance);
            
-            ComputateBetweenColors(states);
+            ComputeBetweenColors(states);
 
             return states;
         }
