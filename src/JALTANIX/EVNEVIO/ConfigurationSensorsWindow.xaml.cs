@@ -242,21 +242,21 @@ namespace JALTANIX.EVNEVIO
             // "iupSensor12RedLimit". Buttons must follow btnSensor{N}Enabled with matching
             // iupSensor{N} limit fields, otherwise FindName returns null and setting IsEnabled
             // throws.
-            string orangeControlName = toggleButton.Name.Replace("Enabled", "");
-            orangeControlName = orangeControlName.Replace("btnSensor", "");
-            string orangeControlOrange = "iupSensor" + orangeControlName + "OrangeLimit";
-            string orangeControlRed = "iupSensor" + orangeControlName + "RedLimit";
+            string sensorNumber = toggleButton.Name.Replace("Enabled", "");
+            sensorNumber = sensorNumber.Replace("btnSensor", "");
+            string orangeLimitName = "iupSensor" + sensorNumber + "OrangeLimit";
+            string redLimitName = "iupSensor" + sensorNumber + "RedLimit";
 
-            var toggleButtonOrange = (Xceed.Wpf.Toolkit.IntegerUpDown)this.FindName(orangeControlOrange);
-            var toggleButtonRed = (Xceed.Wpf.Toolkit.IntegerUpDown)this.FindName(orangeControlRed);
+            var orangeLimit = (Xceed.Wpf.Toolkit.IntegerUpDown)this.FindName(orangeLimitName);
+            var redLimit = (Xceed.Wpf.Toolkit.IntegerUpDown)this.FindName(redLimitName);
 
-            toggleButtonOrange.IsEnabled = false;
-            toggleButtonRed.IsEnabled = false;
+            orangeLimit.IsEnabled = false;
+            redLimit.IsEnabled = false;
 
             // Clearing Background lets the disabled field fall back to its default look instead of
             // keeping the orange or red fill.
-            toggleButtonOrange.Background = null;
-            toggleButtonRed.Background = null;
+            orangeLimit.Background = null;
+            redLimit.Background = null;
         }
 
         private void ToggleButton_Checked(object sender, RoutedEventArgs e)
@@ -265,21 +265,21 @@ namespace JALTANIX.EVNEVIO
             toggleButton.Content = _resourceManager.GetString("Enabled");
 
             // Same name derivation as in ToggleButton_UnChecked, with the same naming rule.
-            string orangeControlName = toggleButton.Name.Replace("Enabled", "");
-            orangeControlName = orangeControlName.Replace("btnSensor", "");
-            string orangeControlOrange = "iupSensor" + orangeControlName + "OrangeLimit";
-            string orangeControlRed = "iupSensor" + orangeControlName + "RedLimit";
+            string sensorNumber = toggleButton.Name.Replace("Enabled", "");
+            sensorNumber = sensorNumber.Replace("btnSensor", "");
+            string orangeLimitName = "iupSensor" + sensorNumber + "OrangeLimit";
+            string redLimitName = "iupSensor" + sensorNumber + "RedLimit";
 
-            var toggleButtonOrange = (Xceed.Wpf.Toolkit.IntegerUpDown)this.FindName(orangeControlOrange);
-            var toggleButtonRed = (Xceed.Wpf.Toolkit.IntegerUpDown)this.FindName(orangeControlRed);
+            var orangeLimit = (Xceed.Wpf.Toolkit.IntegerUpDown)this.FindName(orangeLimitName);
+            var redLimit = (Xceed.Wpf.Toolkit.IntegerUpDown)this.FindName(redLimitName);
 
             // Orange marks the warning limit and red the danger limit, matching the Capteurs
             // Orange and Capteurs Rouge groups in Load and Save.
-            toggleButtonOrange.Background = new SolidColorBrush(Colors.Orange);
-            toggleButtonOrange.IsEnabled = true;
+            orangeLimit.Background = new SolidColorBrush(Colors.Orange);
+            orangeLimit.IsEnabled = true;
 
-            toggleButtonRed.Background = new SolidColorBrush(Colors.Red);
-            toggleButtonRed.IsEnabled = true;
+            redLimit.Background = new SolidColorBrush(Colors.Red);
+            redLimit.IsEnabled = true;
         }
 
         private void lbxTypeMotorisation_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)

@@ -1,7 +1,7 @@
 namespace JALTANIX.EVNEVIO.Configuration
 {
     /// <summary>
-    /// wheelChartOrientations values
+    /// wheelchair orientation values
     /// </summary>
     public enum Orientation
     {
