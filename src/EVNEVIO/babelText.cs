@@ -24,10 +24,6 @@ namespace EVNEVIO
         /// </summary>
         public readonly string[] cannotDownload =       { " n'arrive pas à télécharger l'exécutable." , " kann die ausfuhrbare Datei nicht herunterzuladen." , " does not manage to download the executable." , " non arriva a scaricare l'eseguibile." };
         public readonly string[] controlConnection =    { "Veuillez vérifier votre connexion internet." , "Überprüfen Sie bitte Ihren Internetanschluss." , "Please check your Internet connection.", "Verifichi prego la vostar connessione ad Internet." };
-         /// <summary>
-         /// This entry is indented one space more than its neighbours; the extra space has no
-         /// effect on the program.
-         /// </summary>
          public readonly string[] configEVNEVIO =           { "Configuration de EVNEVIO" , "CWIeinstellungen" , "EVNEVIO setup" , "Configurazione di EVNEVIO" };
             //MENU CONFIGURATION
         public readonly string[] general =              { "Général" , "General" , "Général" , "Général"};
@@ -85,10 +81,6 @@ namespace EVNEVIO
         /// </summary>
         public readonly string[] aideEnTete =           {"© 2008-2010 Institut Exemplia\nTous droits réservés","© 2008-2010 Institut Exemplia\nAlle Rechte vorbehalten", "© 2008-2010 Exemplia Institute\nAll rights reserved","© 2008-2010 Istituto Exemplia\nTutti i diritti riservati"};
         public readonly string[] aideAttention =        {"Attention : l'EXA décline toute responsabilité en cas de problème : physique, informatique ou quel qu'il soit, induit par l'utilisation ou l'installation de ce logiciel.", "Achtung! : Das EXA lehnt jede Haftung ab, welche bei Problemem im Hard- und Softwarebereich während der Benutzung oder der Installation des B-Key entstehen können.","Caution: the EXA declines any responsibility in the event of problem: physics, data processing or whatever, induced by the use or the installation of this software.","Attenzione: l'EXA declina ogni responsabilità in caso di problema: fisico, informatico o qualunque sia, causato dall'utilizzo o dall'impianto di questo software."};
-        /// <summary>
-        /// Each language's text sits on its own source line; the commas between them separate the
-        /// four array elements, and each element is a single string literal.
-        /// </summary>
         public readonly string[] aideAvertissement =    {"Avertissement : ce logiciel est protégé par la loi relative au droit d'auteur et par les conventions internationales. Toute reproduction ou distribution partielle ou totale de ce logiciel, par quelque moyen que ce soit, est strictement interdite. Toute personne ne respectant pas ces dispositions se rendra coupable de délit de contrefaçon et sera passible de sanctions pénales prévues par la loi.",
                                                          "Warnung: diese Software ist durch internationalePatentrechte geschützt. Jegliche Vervielfältigung, Abänderung oder teilweise sowie komplette Weitergabe ist strikte untersagt. Zuwiederhandelnde Personen, welche diese Bestimmungen missachten, werden strafrechtlich verfolgt.",
                                                          "Warning: this software is protected by the relative law with the royalty and by international conventions. Any reproduction or distribution partial or total of this software, by some means that it is, is strictly prohibited. Any person not respecting these provisions will make herself guilty of forgery offence and will be liable to penal sanctions envisaged by the law.",

@@ -4,7 +4,7 @@ using Xunit;
 namespace EVNEVIO.Tests
 {
     /// <summary>
-    /// The rules of EVNEVIO_board that the driving jobs rest on.
+    /// The rules of EVNEVIO_board that driving rests on.
     /// </summary>
     public class BoardRulesTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace EVNEVIO.Tests
 {
     /// <summary>
-    /// The jobs that go through the board: the test plays the board on a pseudo-terminal.
+    /// What goes through the board: the test plays the board on a pseudo-terminal.
     /// </summary>
     public class BoardTests : IDisposable
     {
